@@ -1,0 +1,23 @@
+using IFCHeaderData;
+using System.IO.MemoryMappedFiles;
+using System.Data;
+namespace JalvoTra
+{
+    public class RoutineAgg
+    {
+        public static DataSet AggiornaVariabiliPratica(DataSet xmlDataSet)
+        {
+            DataSet ds = new DataSet();
+
+            ds.ReadXml(JalvoTra.Settaggi.cJalvoTraSystemPath + "\\impostazioni.xml");
+
+            foreach (DataTable dt in ds.Tables)
+            {
+               
+                xmlDataSet.Tables.Add(dt.Copy()); 
+            }
+
+            return xmlDataSet;
+        }
+    }
+}
