@@ -19,7 +19,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList.Nodes;
 using System.Data.SqlClient;
 using DevExpress.XtraTreeList.Nodes.Operations;
-using SharpDX.Direct3D9;
 using DevExpress.Utils;
 
 namespace JalvoTra

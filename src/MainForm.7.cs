@@ -1,4 +1,3 @@
-using CollisionDetector;
 using DevExpress.Data;
 using DevExpress.Data.Filtering;
 using DevExpress.Utils;
@@ -12,9 +11,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using IfcLibraryCore.Classes;
-using IfcLibraryCore.Presenters;
-using I4D_Reader.Classes;
 using SharpDX;
 using System;
 using System.Data;

@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
-using EuclideCOM180;
 using System;
 using System.Collections.Generic;
 using System.IO;
