@@ -112,7 +112,7 @@ namespace JalvoTra
         public AnteprimaCertificazioneForm()
         {
             InitializeComponent();
-            Settaggi.cJalvoTraSystemPath = (string)Microsoft.Win32.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Sample Vendor\\JalvoTra", "SystemPath", "");
+            Settaggi.cJalvoTraSystemPath = (string)Microsoft.Win32.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\SoltaBex\\JalvoTra", "SystemPath", "");
             xmlDataSet.ReadXml(Settaggi.cJalvoTraSystemPath + "\\jalvotra_model.xml");
             gridControlELX.DataSource = xmlDataSet.Tables["elemento"];
             // Drops the last four characters of the model path, e.g. "C:\p\casa.ifc" becomes

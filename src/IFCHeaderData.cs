@@ -98,7 +98,7 @@ namespace IFCHeaderData
                     {
                         if (i + 1 < t.Length && t[i + 1] == '\'') { sb.Append('\''); i += 2; continue; }
                         i++;
-                        return sb.ToString();
+                        return JalvoTra.IFCModel.Decodifica(sb.ToString());
                     }
                     sb.Append(t[i++]);
                 }

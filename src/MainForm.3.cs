@@ -79,17 +79,17 @@ namespace JalvoTra
             jo.CreateNoWindow = false;
             jo.UseShellExecute = false;
 
-            if (System.IO.File.Exists(Settaggi.cTorvezaBinPath + "\\TorvezaXXV.exe"))
+            if (System.IO.File.Exists(Settaggi.cEuclideBinPath + "\\TorvezaXXV.exe"))
             {
-                jo.FileName = Settaggi.cTorvezaBinPath + "\\TorvezaXXV.exe";
+                jo.FileName = Settaggi.cEuclideBinPath + "\\TorvezaXXV.exe";
             }
-            else if (System.IO.File.Exists(Settaggi.cTorvezaBinPath + "\\TorvezaXXIV.exe"))
+            else if (System.IO.File.Exists(Settaggi.cEuclideBinPath + "\\TorvezaXXIV.exe"))
             {
-                jo.FileName = Settaggi.cTorvezaBinPath + "\\TorvezaXXIV.exe";
+                jo.FileName = Settaggi.cEuclideBinPath + "\\TorvezaXXIV.exe";
             }
             else
             {
-                jo.FileName = Settaggi.cTorvezaBinPath + "\\TorvezaXIX.exe";
+                jo.FileName = Settaggi.cEuclideBinPath + "\\TorvezaXIX.exe";
             }
             jo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
             jo.Arguments = "/JALVOTRA:\"" + MainForm.globalIFCFullPath.Substring(0, MainForm.globalIFCFullPath.Length - 4) + ".ifcg\"";

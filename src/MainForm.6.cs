@@ -520,6 +520,18 @@ namespace JalvoTra
             toolStripMenuItemOrientamento.Enabled = _viewer._selectedIfcItemList.Count > 0;
         }
 
+        private void nordToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            collegaOrientamento(sender, e);
+        }
+
+        private void _treeView_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            // Solo la selezione fatta dall'utente: quella impostata da OnSelect ha Action Unknown
+            if (e.Action != TreeViewAction.Unknown && e.Node.Tag is TreeIFCitemView vista && vista.Item != null)
+                _viewer.OnSelect(vista.Item, new List<IFCItem> { vista.Item }, true);
+        }
+
         private void collegaOrientamento(object sender, EventArgs e)
         {
             ToolStripItem tsMenuItem = (sender as ToolStripItem);
