@@ -1,0 +1,79 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using Xunit;
+
+namespace JalvoTra.Tests
+{
+    public class ModelloTests
+    {
+        [Fact]
+        public void OpeningTheModelFillsListTreeLevelsAndProperties()
+        {
+            string modello = Ambiente.Modello();
+            MainForm form = Ambiente.Avvia(modello);
+            IIFCViewer viewer = Ambiente.Campo<IIFCViewer>(form, "_viewer");
+
+            Assert.Equal(8, viewer.dataTable.Rows.Count);
+            Assert.Contains(viewer.dataTable.Rows.Cast<System.Data.DataRow>(), r => (string)r["ifcType"] == "IfcWallStandardCase" && (string)r["ifcName"] == "Muro Nord");
+            TreeView albero = Ambiente.Campo<TreeView>(form, "_treeView");
+            Assert.Contains(Tutti(albero.Nodes), n => n.Text.Contains("(GlobalId: 1vkgILPkzaArLrcY3PKuNS)"));
+
+            TreeList livelli = Ambiente.Campo<TreeList>(form, "_treeListLivelli");
+            Assert.Equal(new[] { "Piano terra", "Primo piano" }, livelli.Nodes[0].Nodes.Select(n => n.GetDisplayText(0)).ToArray());
+
+            Assert.Contains(viewer.getPropertiesByIFC("41"), p => p.category == "Qto_WallBaseQuantities" && p.values["Length"] == "5");
+            Assert.Equal("Piano terra", Routine.getPianoFromCaratteristiche(viewer.getCaratteristicheByIFC("41")));
+            Assert.True(File.Exists(Path.ChangeExtension(modello, ".ifcg")));
+            form.Close();
+        }
+
+        [Fact]
+        public void SelectingTwoTypesListsBothAndFiltersTheLinks()
+        {
+            MainForm form = Ambiente.Avvia(Ambiente.Modello());
+            IIFCViewer viewer = Ambiente.Campo<IIFCViewer>(form, "_viewer");
+            IFCModel model = Ambiente.Campo<IFCModel>(form, "_model");
+            List<IFCItem> due = model.Elementi.Where(i => i.instance == 41 || i.instance == 49).ToList();
+
+            viewer.OnSelect(due[0], due, false);
+
+            TreeList proprieta = Ambiente.Campo<TreeList>(form, "_treeListPropertiesIfcItem");
+            Assert.Equal(new[] { "IfcWallStandardCase", "IfcWindow" }, proprieta.Nodes[0].Nodes.Select(n => n.GetDisplayText("treeListColumn1")).ToArray());
+            Assert.Equal("[OGGETTO] = '1vkgILPkzaArLrcY3PKuNS' OR [OGGETTO] = '3Wr2ed_aIz3FuVb5Ho1zZV'", Ambiente.Campo<GridView>(form, "gridViewEF5").ActiveFilterString);
+            Assert.Contains("(GlobalId: 1vkgILPkzaArLrcY3PKuNS)", Ambiente.Campo<TreeView>(form, "_treeView").SelectedNode.Text);
+            form.Close();
+        }
+
+        [Fact]
+        public void ClickingALevelHidesTheOthersAndTheRootShowsAllAgain()
+        {
+            MainForm form = Ambiente.Avvia(Ambiente.Modello());
+            IIFCViewer viewer = Ambiente.Campo<IIFCViewer>(form, "_viewer");
+            TreeList livelli = Ambiente.Campo<TreeList>(form, "_treeListLivelli");
+
+            livelli.FocusedNode = livelli.Nodes[0].Nodes[1];
+            Ambiente.Chiama(form, "_treeListLivelli_Click", livelli, System.EventArgs.Empty);
+            var visibili = viewer.dataTable.Select("visible = true").Select(r => (string)r["ifcName"]).ToArray();
+            Assert.Equal(new[] { "Muro Primo", "Solaio primo" }, visibili.OrderBy(x => x).ToArray());
+
+            livelli.FocusedNode = livelli.Nodes[0];
+            Ambiente.Chiama(form, "_treeListLivelli_Click", livelli, System.EventArgs.Empty);
+            Assert.Equal(8, viewer.dataTable.Select("visible = true").Length);
+            form.Close();
+        }
+
+        private static IEnumerable<TreeNode> Tutti(TreeNodeCollection nodi)
+        {
+            foreach (TreeNode n in nodi)
+            {
+                yield return n;
+                foreach (TreeNode f in Tutti(n.Nodes))
+                    yield return f;
+            }
+        }
+    }
+}
