@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Starts JalvoTra under Mono: builds it, runs the installer stand-in (stubs/installa.sh) into
-# $JALVOTRA_HOME (default ~/.jalvotra) and starts the program, with an optional .ifc model.
+# $JALVOTRA_HOME (default ~/.jalvotra), starts the update/FAQ site stand-in on 127.0.0.1:${SITO_PORTA:-8765}
+# and the program, with an optional .ifc model.
 # usage: bash avvia.sh [model.ifc]
 set -e
 cd "$(dirname "$0")"
@@ -10,5 +11,8 @@ bash stubs/installa.sh "$ROOT"
 export MONO_REGISTRY_PATH="$ROOT/registry" MONO_IOMAP=all LD_LIBRARY_PATH="$ROOT/lib${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 ARGS=()
 [ $# -gt 0 ] && ARGS=("$(realpath "$1")")
+mono "$ROOT/Sito/Sito.exe" "${SITO_PORTA:-8765}" > "$ROOT/sito.log" 2>&1 &
+SITO=$!
+trap 'kill $SITO' EXIT
 cd "$ROOT/programma"
-exec mono JalvoTra.exe "${ARGS[@]}"
+mono JalvoTra.exe "${ARGS[@]}"

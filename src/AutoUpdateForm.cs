@@ -28,7 +28,7 @@ namespace JalvoTra
         private void buttonAvanti_Click(object sender, EventArgs e)
         {
             buttonAvanti.Enabled = false;
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create("https://updates.example/bin/update.aspx?prodotto=" + 32 + "&versione=1.07" + "&anno=" + '1');
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Settaggi.cJalvoTraUpdateUrl + "/bin/update.aspx?prodotto=" + 32 + "&versione=1.07" + "&anno=" + '1');
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             if (response.StatusCode == HttpStatusCode.OK)
             {
@@ -125,7 +125,7 @@ namespace JalvoTra
         }//wc_DownloadFileCompleted
         private void buttonNovita_Click(object sender, EventArgs e)
         {
-            Process.Start("https://updates.example/jalvotra/factsheet/");
+            Process.Start(Settaggi.cJalvoTraUpdateUrl + "/jalvotra/factsheet/");
         }//buttonNovita_Click
     }//Auto Update
 }//JalvoTra

@@ -565,6 +565,8 @@ namespace JalvoTra
             Settaggi.cJalvoTraDataPath = (string)Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\SoltaBex\JalvoTra", "DataPath", "");
             Settaggi.cJalvoTraSystemPath = (string)Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\SoltaBex\JalvoTra", "SystemPath", "");
             Settaggi.cJalvoTraBinPath = (string)Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\SoltaBex\JalvoTra", "BinPath", "");
+            Settaggi.cJalvoTraUpdateUrl = (string)Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\SoltaBex\JalvoTra", "UpdateUrl", null) ?? "https://updates.example";
+            Settaggi.cJalvoTraFaqUrl = (string)Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\SoltaBex\JalvoTra", "FaqUrl", null) ?? "https://www.faqportal.example";
         }
 
 

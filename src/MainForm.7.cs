@@ -66,7 +66,7 @@ namespace JalvoTra
         {
             if (barStaticItemCaricamento.Visibility == BarItemVisibility.Always)
             {
-                HttpWebRequest sendrequest = (HttpWebRequest)WebRequest.Create("https://www.faqportal.example/faq.aspx?id=" + 32.ToString());
+                HttpWebRequest sendrequest = (HttpWebRequest)WebRequest.Create(Settaggi.cJalvoTraFaqUrl + "/faq.aspx?id=" + 32.ToString());
                 HttpWebResponse myResponse = (HttpWebResponse)sendrequest.GetResponse();
 
                 if (myResponse.StatusCode == HttpStatusCode.OK)

@@ -23,6 +23,8 @@ namespace JalvoTra
         public static string cJalvoTraDataPath { get; set; }
         public static string cJalvoTraSystemPath { get; set; }
         public static string cJalvoTraBinPath { get; set; }
+        public static string cJalvoTraUpdateUrl { get; set; }
+        public static string cJalvoTraFaqUrl { get; set; }
         public static string cEuclideBinPath { get; set; }
         public static string cELXBinPath { get; set; }
 

@@ -3,7 +3,8 @@
 # usage: bash stubs/installa.sh ROOT   (idempotent; SENZA_COMPUTO=1 leaves the computo package unregistered)
 # ROOT/lib: libkernel32.so; ROOT/Computo: JalvoTraECM.dll, TorvezaXXV.exe; ROOT/Certificazione:
 # JalvoTraELX.dll, EuclideCE5.exe; ROOT/Dati, ROOT/Sistema (system files, copied once), ROOT/Bin;
-# the registry under ROOT/registry (run the program with MONO_REGISTRY_PATH=ROOT/registry).
+# the registry under ROOT/registry (run the program with MONO_REGISTRY_PATH=ROOT/registry);
+# ROOT/Sito: the update and FAQ site stand-in (mono ROOT/Sito/Sito.exe [port]), at http://127.0.0.1:${SITO_PORTA:-8765}.
 set -e
 ROOT=${1:?usage: installa.sh ROOT}
 STUBS=$(cd "$(dirname "$0")" && pwd)
@@ -20,12 +21,15 @@ if [ ! "$ROOT/esporta/Esporta.exe" -nt "$STUBS/Esporta/Esporta.cs" ]; then
 fi
 cp "$ROOT/esporta/Esporta.exe" "$ROOT/Computo/TorvezaXXV.exe"
 cp "$ROOT/esporta/Esporta.exe" "$ROOT/Certificazione/EuclideCE5.exe"
+if [ ! "$ROOT/Sito/Sito.exe" -nt "$STUBS/Sito/Sito.cs" ]; then
+    dotnet build "$STUBS/Sito" -o "$ROOT/Sito" > "$ROOT/sito.build.log" 2>&1 || { cat "$ROOT/sito.build.log"; exit 1; }
+fi
 
 for f in jalvotra_model.xml impostazioni.xml; do
     [ -e "$ROOT/Sistema/$f" ] || cp "$STUBS/../src/Sistema/$f" "$ROOT/Sistema/"
 done
 
-export MONO_REGISTRY_PATH="$ROOT/registry" JT_ROOT="$ROOT" SENZA_COMPUTO
+export MONO_REGISTRY_PATH="$ROOT/registry" JT_ROOT="$ROOT" SENZA_COMPUTO JT_SITO="http://127.0.0.1:${SITO_PORTA:-8765}"
 csharp -e '
 var r = System.Environment.GetEnvironmentVariable("JT_ROOT");
 var lm = Microsoft.Win32.Registry.LocalMachine;
@@ -39,5 +43,7 @@ var jt = lm.CreateSubKey(@"SOFTWARE\SoltaBex\JalvoTra");
 jt.SetValue("DataPath", r + "/Dati");
 jt.SetValue("SystemPath", r + "/Sistema");
 jt.SetValue("BinPath", r + "/Bin");
+jt.SetValue("UpdateUrl", System.Environment.GetEnvironmentVariable("JT_SITO"));
+jt.SetValue("FaqUrl", System.Environment.GetEnvironmentVariable("JT_SITO"));
 jt.Close();
 '
