@@ -263,39 +263,8 @@ namespace DevExpress.XtraBars.Ribbon
         public RecentPinButtonVisibility PinButtonVisibility { get; set; }
     }
 
-    public class RecentItemCollection : Collection<RecentItemBase>
+    public class RecentItemCollection : NotifyingCollection<RecentItemBase>
     {
-        internal event EventHandler Changed;
-
-        public void AddRange(RecentItemBase[] items)
-        {
-            foreach (RecentItemBase item in items)
-                Add(item);
-        }
-
-        protected override void InsertItem(int index, RecentItemBase item)
-        {
-            base.InsertItem(index, item);
-            OnChanged();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            OnChanged();
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            OnChanged();
-        }
-
-        void OnChanged()
-        {
-            if (Changed != null)
-                Changed(this, EventArgs.Empty);
-        }
     }
 
     public class RecentStackPanel : Component

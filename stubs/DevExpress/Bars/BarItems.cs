@@ -225,23 +225,20 @@ namespace DevExpress.XtraBars
         public string Caption { get { return Item.Caption; } }
     }
 
-    public class BarItemLinkCollection : Collection<BarItemLink>
+    /// <summary>
+    /// A collection that tells its owner when items are added or removed, so the owner redraws.
+    /// </summary>
+    public class NotifyingCollection<T> : Collection<T>
     {
         internal event EventHandler Changed;
 
-        public BarItemLink Add(BarItem item)
+        public void AddRange(T[] items)
         {
-            return Add(item, false);
+            foreach (T item in items)
+                Add(item);
         }
 
-        public BarItemLink Add(BarItem item, bool beginGroup)
-        {
-            BarItemLink link = new BarItemLink(item, beginGroup);
-            Add(link);
-            return link;
-        }
-
-        protected override void InsertItem(int index, BarItemLink item)
+        protected override void InsertItem(int index, T item)
         {
             base.InsertItem(index, item);
             OnChanged();
@@ -264,6 +261,23 @@ namespace DevExpress.XtraBars
             if (Changed != null)
                 Changed(this, EventArgs.Empty);
         }
+    }
+
+    public class BarItemLinkCollection : NotifyingCollection<BarItemLink>
+    {
+
+        public BarItemLink Add(BarItem item)
+        {
+            return Add(item, false);
+        }
+
+        public BarItemLink Add(BarItem item, bool beginGroup)
+        {
+            BarItemLink link = new BarItemLink(item, beginGroup);
+            Add(link);
+            return link;
+        }
+
     }
 
     public class LinkPersistInfo

@@ -23,22 +23,8 @@ namespace DevExpress.XtraBars.Navigation
     {
     }
 
-    public class NavigationPageCollection : Collection<NavigationPageBase>
+    public class NavigationPageCollection : NotifyingCollection<NavigationPageBase>
     {
-        internal event EventHandler Changed;
-
-        public void AddRange(NavigationPageBase[] pages)
-        {
-            foreach (NavigationPageBase p in pages)
-                Add(p);
-        }
-
-        protected override void InsertItem(int index, NavigationPageBase item)
-        {
-            base.InsertItem(index, item);
-            if (Changed != null)
-                Changed(this, EventArgs.Empty);
-        }
     }
 
     public class NavigationPaneBase : Control, ISupportInitialize
