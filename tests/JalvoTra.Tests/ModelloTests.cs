@@ -66,6 +66,38 @@ namespace JalvoTra.Tests
             form.Close();
         }
 
+        [Fact]
+        public void ListHidesATypeSearchesByNameFiltersLinksAndGroups()
+        {
+            MainForm form = Ambiente.Avvia(Ambiente.Modello());
+            IIFCViewer viewer = Ambiente.Campo<IIFCViewer>(form, "_viewer");
+            GridView lista = Ambiente.Campo<GridView>(form, "_gridViewProject");
+
+            int gruppo = Enumerable.Range(0, lista.RowCount).Select(lista.GetVisibleRowHandle)
+                .First(h => lista.IsGroupRow(h) && (string)lista.GetGroupRowValue(h) == "IfcWallStandardCase");
+            lista.ClearSelection();
+            lista.SelectRow(gruppo);
+            Ambiente.Chiama(form, "nascondiTuttiToolStripMenuItem_Click", null, System.EventArgs.Empty);
+            Assert.Equal(new[] { "Muro Nord", "Muro Primo", "Muro Sud" }, viewer.dataTable.Select("visible = false").Select(r => (string)r["ifcName"]).OrderBy(x => x).ToArray());
+            Assert.Equal(2, Ambiente.Campo<TreeView>(form, "_treeView").SelectedNode.ImageIndex);
+
+            Ambiente.Campo<DevExpress.XtraEditors.SearchControl>(form, "searchControlProject").Text = "Muro";
+            Ambiente.Chiama(form, "searchControlProject_Validated", null, System.EventArgs.Empty);
+            Assert.Equal(3, lista.DataRowCount);
+
+            Ambiente.Campo<DevExpress.XtraEditors.ComboBoxEdit>(form, "comboBoxEditFilterSoftware").SelectedIndex = 0;
+            Ambiente.Campo<DevExpress.XtraEditors.ComboBoxEdit>(form, "comboBoxEditFilterVoci").SelectedIndex = 0;
+            Assert.Equal(0, lista.DataRowCount);
+            Ambiente.Campo<DevExpress.XtraEditors.ComboBoxEdit>(form, "comboBoxEditFilterVoci").SelectedIndex = 1;
+            Assert.Equal(8, lista.DataRowCount);
+
+            Ambiente.Campo<DevExpress.XtraBars.BarButtonItem>(form, "barButtonItemRaggruppa").PerformClick();
+            Assert.True(viewer._wizardMode);
+            Assert.Equal(1, lista.Columns["ifcName"].GroupIndex);
+            Assert.Equal(8, lista.DataRowCount);
+            form.Close();
+        }
+
         private static IEnumerable<TreeNode> Tutti(TreeNodeCollection nodi)
         {
             foreach (TreeNode n in nodi)
