@@ -71,47 +71,12 @@ namespace IFCHeaderData
             if (i < 0)
                 return new List<object>();
             i = testo.IndexOf('(', i);
-            return (List<object>)Valore(testo, ref i);
-        }
-
-        private static object Valore(string t, ref int i)
-        {
-            while (i < t.Length && char.IsWhiteSpace(t[i])) i++;
-            if (t[i] == '(')
-            {
-                List<object> l = new List<object>();
-                i++;
-                while (true)
-                {
-                    while (char.IsWhiteSpace(t[i]) || t[i] == ',') i++;
-                    if (t[i] == ')') { i++; return l; }
-                    l.Add(Valore(t, ref i));
-                }
-            }
-            if (t[i] == '\'')
-            {
-                StringBuilder sb = new StringBuilder();
-                i++;
-                while (true)
-                {
-                    if (t[i] == '\'')
-                    {
-                        if (i + 1 < t.Length && t[i + 1] == '\'') { sb.Append('\''); i += 2; continue; }
-                        i++;
-                        return JalvoTra.IFCModel.Decodifica(sb.ToString());
-                    }
-                    sb.Append(t[i++]);
-                }
-            }
-            int j = i;
-            while (i < t.Length && t[i] != ',' && t[i] != ')') i++;
-            return t.Substring(j, i - j).Trim();
+            return (List<object>)JalvoTra.IFCModel.Valore(testo, ref i);
         }
 
         private static string Testo(object v)
         {
-            string s = v as string;
-            return s == null || s == "$" ? "" : s;
+            return v as string ?? "";
         }
 
         private static void Lista(object v, List<string> dest)

@@ -210,7 +210,7 @@ namespace JalvoTra
         /// <summary>
         /// Un valore: lista, stringa, numero, enumerazione, riferimento, $, *, valore tipizzato.
         /// </summary>
-        private static object Valore(string t, ref int i)
+        internal static object Valore(string t, ref int i)
         {
             Salta(t, ref i);
             char c = t[i];
