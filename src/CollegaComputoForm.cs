@@ -792,15 +792,15 @@ namespace JalvoTra
                                 temp.GetType().GetProperty(a.Name).SetValue(temp, a.GetValue(ll, null), null);
                             }
 
-                            // Each formula is composed with this element's token list. Dimension
-                            // and orientation then keep the composed text, while height and tilt
-                            // go through valutaFormula.
+                            // Each formula is composed with this element's token list. Orientation
+                            // then keeps the composed text, while the measures go through
+                            // valutaFormula.
                             temp.cFDimensione = RoutineFormule.componiFormula(ll.cFBIMDimensione, listKeyValues[index]);
                             temp.cFAltezza = RoutineFormule.componiFormula(ll.cFBIMAltezza, listKeyValues[index]);
                             temp.cFTilt = RoutineFormule.componiFormula(ll.cFBIMTilt, listKeyValues[index]);
                             temp.cFOrientamento = RoutineFormule.componiFormula(ll.cFBIMOrientamento, listKeyValues[index]);
 
-                            temp.cDimensione = temp.cFDimensione;
+                            temp.cDimensione = RoutineFormule.valutaFormula(temp.cFDimensione);
                             temp.cAltezza = RoutineFormule.valutaFormula(temp.cFAltezza);
                             temp.cTilt = RoutineFormule.valutaFormula(temp.cFTilt);
                             temp.cOrientamento = temp.cFOrientamento;

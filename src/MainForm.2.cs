@@ -56,6 +56,9 @@ namespace JalvoTra
             _viewer.Renderer = _renderer;
             _renderer.Viewer = _viewer;
 
+            xmlDataSet = xmlDataSetEF5.Copy();
+            gridControlELX.DataSource = xmlDataSet.Tables["elemento"];
+            gridControlEF5.DataSource = xmlDataSet.Tables["computo"];
             gridViewEF5.RefreshData();
             gridViewELX.RefreshData();
 
@@ -656,11 +659,11 @@ namespace JalvoTra
             if (_viewer._selectedIfcItemList.Count == 1)
             {
                 if (toolStripMenuItemCollegaNuoveVociComputo.HasDropDownItems)
-                    toolStripMenuItemCollegaNuoveVociComputo.DropDown = null;
+                    toolStripMenuItemCollegaNuoveVociComputo.DropDownItems.Clear();
             }
             else
             {
-                toolStripMenuItemCollegaNuoveVociComputo.DropDown = null;
+                toolStripMenuItemCollegaNuoveVociComputo.DropDownItems.Clear();
 
 
                 foreach (TreeListNode nodoSingolaCaratteristica in _treeListPropertiesIfcItem.Nodes[0].Nodes)

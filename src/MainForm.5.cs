@@ -38,7 +38,7 @@ namespace JalvoTra
             ifcce.cTipoElemento = gridViewELX.GetFocusedRowCellValue(gridViewELX.Columns["TIPOELEMENTO"]).ToString();
             ifcce.cIDUnicoElemento = gridViewELX.GetFocusedRowCellValue(gridViewELX.Columns["IDUNICOELEMENTO"]).ToString();
             ifcce.cValore = gridViewELX.GetFocusedRowCellValue(gridViewELX.Columns["VALORE"]).ToString();
-            ifcce.cTipoValore = gridViewELX.GetFocusedRowCellValue(gridViewELX.Columns["TIPOVALORE"]).ToString();
+            ifcce.cTipoValore = gridViewELX.GetFocusedRowCellValue("TIPOVALORE").ToString();
             ifcce.cUM = gridViewELX.GetFocusedRowCellValue(gridViewELX.Columns["UM"]).ToString();
             ifcce.cOggetto = gridViewELX.GetFocusedRowCellValue(gridViewELX.Columns["OGGETTO"]).ToString();
             ifcce.cDescrizione = gridViewELX.GetFocusedRowCellValue(gridViewELX.Columns["DESCRIZIONE"]).ToString();
@@ -193,7 +193,7 @@ namespace JalvoTra
                                 gridViewELX.SetFocusedRowCellValue(gridViewELX.Columns["TIPOELEMENTO"], ifcceNuova.cTipoElemento);
                                 gridViewELX.SetFocusedRowCellValue(gridViewELX.Columns["IDUNICOELEMENTO"], ifcceNuova.cIDUnicoElemento);
                                 gridViewELX.SetFocusedRowCellValue(gridViewELX.Columns["VALORE"], ifcceNuova.cValore);
-                                gridViewELX.SetFocusedRowCellValue(gridViewELX.Columns["TIPOVALORE"], ifcceNuova.cTipoValore);
+                                gridViewELX.SetFocusedRowCellValue("TIPOVALORE", ifcceNuova.cTipoValore);
                                 gridViewELX.SetFocusedRowCellValue(gridViewELX.Columns["UM"], ifcceNuova.cUM);
                                 gridViewELX.SetFocusedRowCellValue(gridViewELX.Columns["DESCRIZIONE"], ifcceNuova.cDescrizione);
                                 gridViewELX.SetFocusedRowCellValue(gridViewELX.Columns["FDIMENSIONE"], RoutineFormule.componiFormula(ifcceNuova.cFBIMDimensione, valoriFormuleIFC));
@@ -211,7 +211,7 @@ namespace JalvoTra
                                 gridViewELX.SetFocusedRowCellValue(gridViewELX.Columns["FBIMALTEZZA"], ifcceNuova.cFBIMAltezza);
                                 gridViewELX.SetFocusedRowCellValue(gridViewELX.Columns["FBIMTILT"], ifcceNuova.cFBIMTilt);
                                 gridViewELX.SetFocusedRowCellValue(gridViewELX.Columns["FBIMORIENTAMENTO"], ifcceNuova.cFBIMOrientamento);
-                                gridViewELX.SetFocusedRowCellValue(gridViewELX.Columns["PIANO"], ifcceNuova.cPiano);
+                                gridViewELX.SetFocusedRowCellValue(gridViewELX.Columns["PIANO"], Routine.getPianoFromCaratteristiche(_viewer.getCaratteristicheByIFC(instanceIFC)));
 
                                 gridViewELX.UpdateCurrentRow();
                             }
@@ -231,7 +231,7 @@ namespace JalvoTra
                         gridViewELX.SetFocusedRowCellValue(gridViewELX.Columns["TIPOELEMENTO"], ifcceNuova.cTipoElemento);
                         gridViewELX.SetFocusedRowCellValue(gridViewELX.Columns["IDUNICOELEMENTO"], ifcceNuova.cIDUnicoElemento);
                         gridViewELX.SetFocusedRowCellValue(gridViewELX.Columns["VALORE"], ifcceNuova.cValore);
-                        gridViewELX.SetFocusedRowCellValue(gridViewELX.Columns["TIPOVALORE"], ifcceNuova.cTipoValore);
+                        gridViewELX.SetFocusedRowCellValue("TIPOVALORE", ifcceNuova.cTipoValore);
                         gridViewELX.SetFocusedRowCellValue(gridViewELX.Columns["UM"], ifcceNuova.cUM);
                         gridViewELX.SetFocusedRowCellValue(gridViewELX.Columns["OGGETTO"], ifcceNuova.cOggetto);
                         gridViewELX.SetFocusedRowCellValue(gridViewELX.Columns["DESCRIZIONE"], ifcceNuova.cDescrizione);

@@ -97,6 +97,7 @@ namespace JalvoTra
                             }
 
                             ifccertificazione.cOggetto = globalId;
+                            ifccertificazione.cPiano = Routine.getPianoFromCaratteristiche(_viewer.getCaratteristicheByIFC(instance));
 
                             //prendiamo i dati formulari dal xml.
                             ifccertificazione.cFBIMDimensione = ifccertificazioneSeleXML.cFBIMDimensione;
@@ -153,7 +154,7 @@ namespace JalvoTra
                 }
 
                 List<List<IFCProperty>> ifcListAppoCaratt = new List<List<IFCProperty>>();
-                foreach (var it in ifcItemSelezionatiList)
+                foreach (var it in _viewer._selectedIfcItemList)
                 {
                     ifcListAppoCaratt.Add(_viewer.getCaratteristicheByIFC(it.instance.ToString()));
                 }
@@ -574,7 +575,10 @@ namespace JalvoTra
             ImpostazioniForm implForm = new ImpostazioniForm(_model.Model != 0);
             if (implForm.ShowDialog() == DialogResult.OK)
             {
-                xmlDataSet = implForm.ds;
+                // le griglie restano legate a xmlDataSet: se ne aggiornano solo le variabili
+                foreach (DataTable dt in implForm.ds.Tables)
+                    if (dt.TableName.Contains("variabili") && xmlDataSet.Tables.Contains(dt.TableName))
+                        xmlDataSet.Tables[dt.TableName].Rows[0].ItemArray = dt.Rows[0].ItemArray;
                 lDaSalvare = true;
             }
         }

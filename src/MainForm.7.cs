@@ -124,6 +124,7 @@ namespace JalvoTra
 
         private void gridViewEF5_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
+            lDaSalvare = true;
             _viewer.showCollegamentoInGridProject("ef5", _viewer._selectedIfcItemList[0].instance.ToString());
         }
 

@@ -170,10 +170,23 @@ namespace DevExpress.XtraEditors
 
     // Combo box of the values last used: a value that the user enters (Enter key or leaving the
     // editor) is added at the top of Properties.Items and raises SelectedValueChanged, as does picking
-    // an item from the list.
+    // an item from the list and, as the selected index follows the text, a text (typed or set in
+    // code) that moves off an item of the list.
     public class MRUEdit : ComboBoxEdit
     {
         string committed = "";
+        string lastText = "";
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (Syncing)
+                return;
+            bool offItem = Properties.Items.IndexOf(lastText) >= 0 && Properties.Items.IndexOf(Text) < 0;
+            lastText = Text;
+            if (offItem)
+                SelectedValueChanged?.Invoke(this, EventArgs.Empty);
+        }
 
         protected override RepositoryItemComboBox CreateProperties()
         {
