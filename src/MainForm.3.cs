@@ -18,12 +18,12 @@ namespace JalvoTra
             {
                 if (this.btnMenuCollegaRecords.HasDropDownItems)
                 {
-                    this.btnMenuCollegaRecords.DropDown = null;
+                    this.btnMenuCollegaRecords.DropDownItems.Clear();
                 }
             }
             else
             {
-                this.btnMenuCollegaRecords.DropDown = null;
+                this.btnMenuCollegaRecords.DropDownItems.Clear();
 
                 foreach (DevExpress.XtraTreeList.Nodes.TreeListNode subNode in _treeListPropertiesIfcItem.Nodes[0].Nodes)
                 {

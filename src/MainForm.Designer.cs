@@ -1802,6 +1802,7 @@ namespace JalvoTra
 			this.gridViewELX.PaintStyleName = "Skin";
 			this.gridViewELX.CustomDrawEmptyForeground += new DevExpress.XtraGrid.Views.Base.CustomDrawEventHandler(this.gridViewELX_CustomDrawEmptyForeground);
 			this.gridViewELX.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridViewELX_CellValueChanged_1);
+			this.gridViewELX.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridViewELX_CellValueChanged);
 			this.gridViewELX.DoubleClick += new System.EventHandler(this.gridViewELX_DoubleClick);
 			// 
 			// gcElxSELEZIONATO
