@@ -105,6 +105,18 @@ namespace JalvoTra.Tests
         }
 
         [Fact]
+        public void CancellingThePickerAddsNothing()
+        {
+            MainForm form = Ambiente.Avvia(Ambiente.Modello());
+            Seleziona(form, 41);
+            Ambiente.Picker("ECM");
+            CollegaNuove(form);
+            Assert.Empty(Ambiente.Campo<DataSet>(form, "xmlDataSet").Tables["computo"].Select("OGGETTO <> ''"));
+            Assert.False(form.lDaSalvare);
+            Chiudi(form);
+        }
+
+        [Fact]
         public void LinkingSeveralElementsOfOneListedTypeWithRaggruppaAddsOnlyTheirRows()
         {
             MainForm form = Ambiente.Avvia(Ambiente.Modello());
