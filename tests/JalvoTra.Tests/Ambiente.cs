@@ -4,6 +4,7 @@
  * program's private members, and answers its dialogs.
  */
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -79,6 +80,24 @@ namespace JalvoTra.Tests
             if (modello != null)
                 Chiama(form, "ApriFileIFC", modello, null);
             return form;
+        }
+
+        /// <summary>
+        /// Selects the elements with these instances, as a selection in the element list does.
+        /// </summary>
+        public static void Seleziona(MainForm form, params int[] istanze)
+        {
+            List<IFCItem> elementi = Campo<IFCModel>(form, "_model").Elementi.Where(i => istanze.Contains(i.instance)).ToList();
+            Campo<IIFCViewer>(form, "_viewer").OnSelect(elementi[0], elementi, false);
+        }
+
+        /// <summary>
+        /// Closes the main window without the save prompt.
+        /// </summary>
+        public static void Chiudi(MainForm form)
+        {
+            form.lDaSalvare = false;
+            form.Close();
         }
 
         public static T Campo<T>(object o, string nome)

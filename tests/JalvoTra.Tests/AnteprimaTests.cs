@@ -10,6 +10,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using static JalvoTra.Tests.CertificazioneTests;
 
+using static JalvoTra.Tests.Ambiente;
+
 namespace JalvoTra.Tests
 {
     /// <summary>

@@ -8,6 +8,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
+using static JalvoTra.Tests.Ambiente;
+
 namespace JalvoTra.Tests
 {
     /// <summary>
@@ -24,12 +26,6 @@ namespace JalvoTra.Tests
 
         // A certification element as the ELX picker hands it back
         public static string Struttura(string id) => string.Join("\t", "2", "/archivi/strutture.elx", "3", id, "0,35", "U", "W/m2K", "Muratura " + id);
-
-        public static void Seleziona(MainForm form, params int[] istanze)
-        {
-            List<IFCItem> elementi = Ambiente.Campo<IFCModel>(form, "_model").Elementi.Where(i => istanze.Contains(i.instance)).ToList();
-            Ambiente.Campo<IIFCViewer>(form, "_viewer").OnSelect(elementi[0], elementi, false);
-        }
 
         // Types each formula into its editor and presses Enter, then Ok
         public static void Rispondi(params string[] formule)
@@ -64,12 +60,6 @@ namespace JalvoTra.Tests
 
         public static string Riga(MainForm form, string oggetto, params string[] colonne) =>
             string.Join("|", colonne.Select(c => Elementi(form).Select("OGGETTO = '" + oggetto + "'")[0][c]));
-
-        public static void Chiudi(MainForm form)
-        {
-            form.lDaSalvare = false;
-            form.Close();
-        }
 
         [Fact]
         public void LinkingComputesTheFormulasAndTheStoreyOfEveryElementOfTheType()

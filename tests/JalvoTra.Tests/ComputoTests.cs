@@ -10,6 +10,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
+using static JalvoTra.Tests.Ambiente;
+
 namespace JalvoTra.Tests
 {
     public class ComputoTests
@@ -18,12 +20,6 @@ namespace JalvoTra.Tests
 
         // A price-list entry as the picker hands it back: the 17 fields in the delegate's order
         private static string Voce(string codice) => string.Join("\t", "1", "/listini/edile.lst", codice, "Muratura " + codice, "Mur. " + codice, "m", "10.5", "", "", "", "", "", "", "", "", "", "");
-
-        private static void Seleziona(MainForm form, params int[] istanze)
-        {
-            List<IFCItem> elementi = Ambiente.Campo<IFCModel>(form, "_model").Elementi.Where(i => istanze.Contains(i.instance)).ToList();
-            Ambiente.Campo<IIFCViewer>(form, "_viewer").OnSelect(elementi[0], elementi, false);
-        }
 
         // Answers CollegaComputoForm: runs prima, writes the length formula of every entry and presses Ok
         private static void Collega(string formula, Action<CollegaComputoForm> prima = null)
@@ -58,12 +54,6 @@ namespace JalvoTra.Tests
         {
             return Ambiente.Campo<DataSet>(form, "xmlDataSet").Tables["computo"].Select("CODICETARIFFA = '" + codice + "'", "OGGETTO")
                 .Select(r => r["OGGETTO"] + "=" + r["LUNGHEZZA"]).ToArray();
-        }
-
-        private static void Chiudi(MainForm form)
-        {
-            form.lDaSalvare = false;
-            form.Close();
         }
 
         private static MainForm ConMuroNordCollegato(string modello = null)
