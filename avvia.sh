@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Starts JalvoTra under Mono: builds it, runs the installer stand-in (stubs/installa.sh) into
-# $JALVOTRA_HOME (default ~/.jalvotra), starts the update/FAQ site stand-in on 127.0.0.1:${SITO_PORTA:-8765}
+# $JALVOTRA_HOME (default ~/.jalvotra), starts the update/FAQ site stand-in on port ${SITO_PORTA:-8765} (127.0.0.1 and localhost)
 # and the program, with an optional .ifc model.
 # usage: bash avvia.sh [model.ifc]
 set -e

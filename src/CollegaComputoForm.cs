@@ -320,14 +320,14 @@ namespace JalvoTra
                     foreach (IFCItem ifctem in ifcItemSelezionatiList)
                     {
                         // Elements after the first look up the same category and key in their own
-                        // _listIFC entry; Find and First need both to exist there for every
-                        // selected element.
+                        // _listIFC entry, then in their characteristics, as addKeyValue does; First
+                        // needs the key to exist there for every selected element.
                         if (index > 0)
                         {
                             var category = node.ParentNode.GetValue(0).ToString();
                             var key = node.GetValue(0).ToString();
 
-                            var prova = _listIFC[index].Find(x => x.category == category).values.First(x => x.Key == key);
+                            var prova = (_listIFC[index].Find(x => x.category == category) ?? _listCaratteristicheIFC[index].Find(x => x.category == category)).values.First(x => x.Key == key);
                             string mm = prova.Value;
 
                             listKeyValues[index].Add(new KeyValuePair<string, object>("$" + category + "." + key + "$", mm));
@@ -810,7 +810,7 @@ namespace JalvoTra
                             temp.cFBIMAltezza = ll.cFBIMAltezza;
                             temp.cFBIMTilt = ll.cFBIMTilt;
                             temp.cFBIMOrientamento = ll.cFBIMOrientamento;
-                            temp.cPiano = ll.cPiano;
+                            temp.cPiano = Routine.getPianoFromCaratteristiche(_listCaratteristicheIFC[index]);
 
                             // Same GlobalId extraction as in the price-list branch: 22 characters
                             // after "(GlobalId: ".
@@ -1093,10 +1093,10 @@ namespace JalvoTra
         }
 
         /// <summary>
-        /// Writes the current formulas as defaults into the first row of the "-ef5" and "-elx"
-        /// tables for the first element's type. They go to the same file that popolaCampi reads
-        /// defaults from. Both tables must exist with at least one row, and orientation is not
-        /// written.
+        /// Writes the current formulas as defaults into the first row of the "-ef5" (computo) or the
+        /// "-elx" (certification) table for the first element's type. They go to the same file that
+        /// popolaCampi reads defaults from, and into the main window's DataSet, which its next Salva
+        /// writes. The table must exist with at least one row, and orientation is not written.
         /// </summary>
         private void barButtonItemSalvaVariabiliPratica_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -1105,21 +1105,28 @@ namespace JalvoTra
             DataSet ds = new DataSet();
             ds.ReadXml(MainForm.globalIFCFullPath + "g");
 
-            DataTable tEf5 = ds.Tables["variabili-" + stipo + "-ef5"];
-            tEf5.Rows[0]["descrizione"] = mruEditDescrizione.Text;
-            tEf5.Rows[0]["partiuguali"] = mruEditPartiUguali.Text;
-            tEf5.Rows[0]["larghezza"] = mruEditLarghezza.Text;
-            tEf5.Rows[0]["lunghezza"] = mruEditLunghezza.Text;
-            tEf5.Rows[0]["hpeso"] = mruEditHPeso.Text;
-
-            DataTable tElx = ds.Tables["variabili-" + stipo + "-elx"];
-            tElx.Rows[0]["dimensione"] = mruEditDimensione.Text;
-            tElx.Rows[0]["altezza"] = mruEditAltezza.Text;
-            tElx.Rows[0]["tilt"] = mruEditTilt.Text;
+            if (_ifcComputo != null)
+            {
+                DataTable tEf5 = ds.Tables["variabili-" + stipo + "-ef5"];
+                tEf5.Rows[0]["descrizione"] = mruEditDescrizione.Text;
+                tEf5.Rows[0]["partiuguali"] = mruEditPartiUguali.Text;
+                tEf5.Rows[0]["larghezza"] = mruEditLarghezza.Text;
+                tEf5.Rows[0]["lunghezza"] = mruEditLunghezza.Text;
+                tEf5.Rows[0]["hpeso"] = mruEditHPeso.Text;
+            }
+            else
+            {
+                DataTable tElx = ds.Tables["variabili-" + stipo + "-elx"];
+                tElx.Rows[0]["dimensione"] = mruEditDimensione.Text;
+                tElx.Rows[0]["altezza"] = mruEditAltezza.Text;
+                tElx.Rows[0]["tilt"] = mruEditTilt.Text;
+            }
 
             // WriteXml rewrites the file from the whole loaded DataSet, so tables this form does
             // not touch are written back as they were read.
             ds.WriteXml(MainForm.globalIFCFullPath + "g");
+            foreach (MainForm mainForm in Application.OpenForms.OfType<MainForm>())
+                mainForm.AggiornaVariabili(ds);
             MessageBox.Show("Variabili di default salvate nella pratica corrente");
         }
 
@@ -1134,17 +1141,22 @@ namespace JalvoTra
             DataSet ds = new DataSet();
             ds.ReadXml(Settaggi.cJalvoTraSystemPath + "\\impostazioni.xml");
 
-            DataTable tEf5 = ds.Tables["variabili-" + stipo + "-ef5"];
-            tEf5.Rows[0]["descrizione"] = mruEditDescrizione.Text;
-            tEf5.Rows[0]["partiuguali"] = mruEditPartiUguali.Text;
-            tEf5.Rows[0]["larghezza"] = mruEditLarghezza.Text;
-            tEf5.Rows[0]["lunghezza"] = mruEditLunghezza.Text;
-            tEf5.Rows[0]["hpeso"] = mruEditHPeso.Text;
-
-            DataTable tElx = ds.Tables["variabili-" + stipo + "-elx"];
-            tElx.Rows[0]["dimensione"] = mruEditDimensione.Text;
-            tElx.Rows[0]["altezza"] = mruEditAltezza.Text;
-            tElx.Rows[0]["tilt"] = mruEditTilt.Text;
+            if (_ifcComputo != null)
+            {
+                DataTable tEf5 = ds.Tables["variabili-" + stipo + "-ef5"];
+                tEf5.Rows[0]["descrizione"] = mruEditDescrizione.Text;
+                tEf5.Rows[0]["partiuguali"] = mruEditPartiUguali.Text;
+                tEf5.Rows[0]["larghezza"] = mruEditLarghezza.Text;
+                tEf5.Rows[0]["lunghezza"] = mruEditLunghezza.Text;
+                tEf5.Rows[0]["hpeso"] = mruEditHPeso.Text;
+            }
+            else
+            {
+                DataTable tElx = ds.Tables["variabili-" + stipo + "-elx"];
+                tElx.Rows[0]["dimensione"] = mruEditDimensione.Text;
+                tElx.Rows[0]["altezza"] = mruEditAltezza.Text;
+                tElx.Rows[0]["tilt"] = mruEditTilt.Text;
+            }
 
             ds.WriteXml(Settaggi.cJalvoTraSystemPath + "\\impostazioni.xml");
             MessageBox.Show("Variabili di default salvate nelle impostazioni generali correttamente");

@@ -39,11 +39,13 @@ namespace JalvoTra
             tempPanel.Size = this.panelRenderer.Size;
             tempPanel.Anchor = this.panelRenderer.Anchor;
             tempPanel.Dock = this.panelRenderer.Dock;
+            tempPanel.ContextMenuStrip = this.panelRenderer.ContextMenuStrip;
 
             typeof(Panel).InvokeMember("DoubleBuffered", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, this.panelRenderer, new object[] { true });
 
 
             this.Controls.Add(tempPanel);
+            this.Controls.SetChildIndex(tempPanel, this.Controls.GetChildIndex(this.panelRenderer));
             this.panelRenderer.Dispose();
             this.panelRenderer = tempPanel;
 

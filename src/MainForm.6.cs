@@ -252,7 +252,7 @@ namespace JalvoTra
 
         private void barButtonItemModificaCollegamentiTipo_ItemClick(object sender, ItemClickEventArgs e)
         {
-
+            tsMenuModificaMultiplaECM_Click(sender, e);
         }
         #endregion
 
@@ -365,8 +365,8 @@ namespace JalvoTra
             if (saveFileDialog.ShowDialog() != DialogResult.OK)
                 return;
 
-            File.Copy(globalIFCFullPath, saveFileDialog.FileName);
-            File.Copy(globalIFCFullPath + "g", saveFileDialog.FileName + "g");
+            File.Copy(globalIFCFullPath, saveFileDialog.FileName, true);
+            File.Copy(globalIFCFullPath + "g", saveFileDialog.FileName + "g", true);
 
         }
         #endregion
@@ -575,12 +575,17 @@ namespace JalvoTra
             ImpostazioniForm implForm = new ImpostazioniForm(_model.Model != 0);
             if (implForm.ShowDialog() == DialogResult.OK)
             {
-                // le griglie restano legate a xmlDataSet: se ne aggiornano solo le variabili
-                foreach (DataTable dt in implForm.ds.Tables)
-                    if (dt.TableName.Contains("variabili") && xmlDataSet.Tables.Contains(dt.TableName))
-                        xmlDataSet.Tables[dt.TableName].Rows[0].ItemArray = dt.Rows[0].ItemArray;
+                AggiornaVariabili(implForm.ds);
                 lDaSalvare = true;
             }
+        }
+
+        // le griglie restano legate a xmlDataSet: se ne aggiornano solo le variabili
+        internal void AggiornaVariabili(DataSet ds)
+        {
+            foreach (DataTable dt in ds.Tables)
+                if (dt.TableName.Contains("variabili") && xmlDataSet.Tables.Contains(dt.TableName))
+                    xmlDataSet.Tables[dt.TableName].Rows[0].ItemArray = dt.Rows[0].ItemArray;
         }
 
         #endregion

@@ -162,6 +162,7 @@ namespace JalvoTra
 
                 System.Drawing.Graphics gfx = System.Drawing.Graphics.FromImage(bitmap);
 
+                panelRenderer.Refresh();
                 gfx.CopyFromScreen(this.PointToScreen(panelRenderer.Location), new System.Drawing.Point(0, 0), panelRenderer.Size);
                 bitmap.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
 

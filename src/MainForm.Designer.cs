@@ -1732,6 +1732,7 @@ namespace JalvoTra
 			this.tsMenuModificaSingolaELX.Name = "tsMenuModificaSingolaELX";
 			this.tsMenuModificaSingolaELX.Size = new System.Drawing.Size(338, 22);
 			this.tsMenuModificaSingolaELX.Text = "Modifica il collegamento selezionato...";
+			this.tsMenuModificaSingolaELX.Click += new System.EventHandler(this.gridViewELX_DoubleClick);
 			// 
 			// tsMenuModificaMultiplaELX
 			// 

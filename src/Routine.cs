@@ -29,7 +29,7 @@ namespace JalvoTra
                         cPiano = propContainedIn.values["ContainedInStructure"];
                         if (cPiano.Contains("IfcBuildingStorey"))
                         {
-                            cPiano = cPiano.Split('|')[1];
+                            cPiano = cPiano.Replace("IfcBuildingStorey | ", "");
 
                         }
                         else

@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace JalvoTra
@@ -33,7 +32,7 @@ namespace JalvoTra
             gridControlVoci.Dock = DockStyle.Fill;
             foreach (string campo in new[] { "CODICETARIFFA", "DESCRIZIONEBREVE", "UNITA", "PREZZO", "FULLFILENAME" })
             {
-                gridViewVoci.Columns.Add(new GridColumn { FieldName = campo, Caption = campo, Visible = true });
+                gridViewVoci.Columns.AddVisible(campo);
             }
             gridViewVoci.DoubleClick += buttonOk_Click;
 

@@ -4,7 +4,8 @@
 # ROOT/lib: libkernel32.so; ROOT/Computo: JalvoTraECM.dll, TorvezaXXV.exe; ROOT/Certificazione:
 # JalvoTraELX.dll, EuclideCE5.exe; ROOT/Dati, ROOT/Sistema (system files, copied once), ROOT/Bin;
 # the registry under ROOT/registry (run the program with MONO_REGISTRY_PATH=ROOT/registry);
-# ROOT/Sito: the update and FAQ site stand-in (mono ROOT/Sito/Sito.exe [port]), at http://127.0.0.1:${SITO_PORTA:-8765}.
+# ROOT/Sito: the update and FAQ site stand-in (mono ROOT/Sito/Sito.exe [port]): the update site at
+# http://127.0.0.1:${SITO_PORTA:-8765}, the FAQ site at http://localhost:${SITO_PORTA:-8765} (two host names, two sites).
 set -e
 ROOT=${1:?usage: installa.sh ROOT}
 STUBS=$(cd "$(dirname "$0")" && pwd)
@@ -29,7 +30,7 @@ for f in jalvotra_model.xml impostazioni.xml; do
     [ -e "$ROOT/Sistema/$f" ] || cp "$STUBS/../src/Sistema/$f" "$ROOT/Sistema/"
 done
 
-export MONO_REGISTRY_PATH="$ROOT/registry" JT_ROOT="$ROOT" SENZA_COMPUTO JT_SITO="http://127.0.0.1:${SITO_PORTA:-8765}"
+export MONO_REGISTRY_PATH="$ROOT/registry" JT_ROOT="$ROOT" SENZA_COMPUTO JT_SITO="http://127.0.0.1:${SITO_PORTA:-8765}" JT_FAQ="http://localhost:${SITO_PORTA:-8765}"
 csharp -e '
 var r = System.Environment.GetEnvironmentVariable("JT_ROOT");
 var lm = Microsoft.Win32.Registry.LocalMachine;
@@ -44,6 +45,6 @@ jt.SetValue("DataPath", r + "/Dati");
 jt.SetValue("SystemPath", r + "/Sistema");
 jt.SetValue("BinPath", r + "/Bin");
 jt.SetValue("UpdateUrl", System.Environment.GetEnvironmentVariable("JT_SITO"));
-jt.SetValue("FaqUrl", System.Environment.GetEnvironmentVariable("JT_SITO"));
+jt.SetValue("FaqUrl", System.Environment.GetEnvironmentVariable("JT_FAQ"));
 jt.Close();
 '

@@ -1,11 +1,14 @@
 // Stand-in for the update site and the FAQ site that JalvoTra asks (their base addresses are the
 // registry values UpdateUrl and FaqUrl), and for the installer they offer.
-// usage: mono Sito.exe [port]   (default 8765; listens on http://127.0.0.1:port/ only)
-//   /bin/update.aspx?...  "JalvoTra<br>Versione:X<br>http://127.0.0.1:port/download/jalvoTrasetup.exe",
+// usage: mono Sito.exe [port]   (default 8765; listens on the loopback interface only, as
+// http://127.0.0.1:port/ and http://localhost:port/: two host names, so that the program's update and
+// FAQ requests go to two sites, each with its own connections)
+//   /bin/update.aspx?...  "JalvoTra<br>Versione:X<br>http://HOST:port/download/jalvoTrasetup.exe",
 //                         X read from versione.txt beside it ("1.07" or lower: no update)
 //   /download/...         this program's own file (GET and HEAD): the installer stand-in
-//   /faq.aspx?id=...      faq.xml beside it, {SITO} replaced by http://127.0.0.1:port
+//   /faq.aspx?id=...      faq.xml beside it, {SITO} replaced by http://HOST:port
 //   anything else         a small page naming the address (factsheet, FAQ entries)
+// (HOST: the host name the request was sent to)
 // Started under the name jalvoTrasetup.exe it is the installer: it appends a line to
 // jalvoTrasetup.log beside itself and exits.
 using System;
@@ -27,14 +30,16 @@ namespace Sito
                 File.AppendAllText(Path.Combine(cartella, "jalvoTrasetup.log"), "jalvoTrasetup eseguito " + DateTime.Now.ToString("s") + Environment.NewLine);
                 return;
             }
-            string sito = "http://127.0.0.1:" + (args.Length > 0 ? args[0] : "8765");
+            string porta = args.Length > 0 ? args[0] : "8765";
             var listener = new HttpListener();
-            listener.Prefixes.Add(sito + "/");
+            listener.Prefixes.Add("http://127.0.0.1:" + porta + "/");
+            listener.Prefixes.Add("http://localhost:" + porta + "/");
             listener.Start();
-            Console.WriteLine("Sito in ascolto su " + sito);
+            Console.WriteLine("Sito in ascolto su http://127.0.0.1:" + porta + " e http://localhost:" + porta);
             while (true)
             {
                 HttpListenerContext ctx = listener.GetContext();
+                string sito = ctx.Request.Url.GetLeftPart(UriPartial.Authority);
                 string percorso = ctx.Request.Url.AbsolutePath;
                 byte[] corpo;
                 if (percorso.EndsWith("/update.aspx", StringComparison.OrdinalIgnoreCase))

@@ -29,8 +29,10 @@ namespace JalvoTra.Tests
             sito = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(cartella, "Sito.exe") + "\" " + porta) { UseShellExecute = false, RedirectStandardOutput = true });
             sito.StandardOutput.ReadLine(); // "Sito in ascolto su ..."
             form = Ambiente.Avvia();
-            Assert.Equal("http://127.0.0.1:8765", Settaggi.cJalvoTraUpdateUrl); // as the installer stand-in writes it
-            Settaggi.cJalvoTraUpdateUrl = Settaggi.cJalvoTraFaqUrl = "http://127.0.0.1:" + porta;
+            // as the installer stand-in writes them: two sites, on two host names of this machine
+            Assert.Equal(new[] { "http://127.0.0.1:8765", "http://localhost:8765" }, new[] { Settaggi.cJalvoTraUpdateUrl, Settaggi.cJalvoTraFaqUrl });
+            Settaggi.cJalvoTraUpdateUrl = "http://127.0.0.1:" + porta;
+            Settaggi.cJalvoTraFaqUrl = "http://localhost:" + porta;
         }
 
         public void Dispose()
@@ -52,6 +54,8 @@ namespace JalvoTra.Tests
         [Fact]
         public void AggiornaTrovaLaNuovaVersioneELaScaricaInBinPath()
         {
+            // after the FAQ list was loaded in the same session
+            Ambiente.Chiama(form, "barButtonItemFAQ_ItemClick", null, null);
             string scaricato = Path.Combine(Settaggi.cJalvoTraBinPath, "jalvoTrasetup.exe");
             File.Delete(scaricato);
             long dimensione = new FileInfo(Path.Combine(cartella, "Sito.exe")).Length;

@@ -153,5 +153,29 @@ namespace JalvoTra.Tests
         {
             Rispondi(f => f.GetType().Name.Contains("MessageBox"), f => { f.DialogResult = risposta; f.Close(); });
         }
+
+        /// <summary>
+        /// Answers the next Save dialog for which quale holds, once it is drawn on the screen: types the
+        /// file's name and presses Save.
+        /// </summary>
+        public static void RispondiSalva(Func<Form, bool> quale, string file)
+        {
+            Rispondi(quale, f =>
+            {
+                f.Refresh();
+                Tutti(f).First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = file;
+                ((Button)Tutti(f).First(c => c is Button && c.Text == "Save")).PerformClick();
+            });
+        }
+
+        private static IEnumerable<Control> Tutti(Control c)
+        {
+            foreach (Control f in c.Controls)
+            {
+                yield return f;
+                foreach (Control n in Tutti(f))
+                    yield return n;
+            }
+        }
     }
 }

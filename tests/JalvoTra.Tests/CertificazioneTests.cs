@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Globalization;
 using System.Linq;
@@ -75,6 +76,20 @@ namespace JalvoTra.Tests
         }
 
         [Fact]
+        public void LinkingSeveralElementsAtOnceGivesEachItsOwnStorey()
+        {
+            MainForm form = Ambiente.Avvia(Ambiente.Modello());
+            Seleziona(form, 41, 61);
+            Ambiente.Picker("ELX", Struttura("M01"));
+            Rispondi("$Qto_WallBaseQuantities.Length$");
+            Ambiente.Chiama(form, "contextMenuStripCERTIFICAZIONE_Opening", form, new CancelEventArgs());
+            Ambiente.Campo<ToolStripMenuItem>(form, "btnMenuCollegaRecords").DropDownItems[0].PerformClick();
+            Assert.Equal("5|Piano terra", Riga(form, Nord, "DIMENSIONE", "PIANO"));
+            Assert.Equal("4|Primo piano", Riga(form, Primo, "DIMENSIONE", "PIANO"));
+            Chiudi(form);
+        }
+
+        [Fact]
         public void CancellingThePickerAddsNothing()
         {
             MainForm form = Ambiente.Avvia(Ambiente.Modello());
@@ -93,7 +108,7 @@ namespace JalvoTra.Tests
             GridView elx = Ambiente.Campo<GridView>(form, "gridViewELX");
             elx.FocusedRowHandle = elx.LocateByValue("OGGETTO", Nord);
             Rispondi(null, "$Qto_WallBaseQuantities.Width$");
-            Ambiente.Chiama(form, "gridViewELX_DoubleClick", null, null);
+            Ambiente.Campo<ToolStripMenuItem>(form, "tsMenuModificaSingolaELX").PerformClick();
             Assert.Equal("0,3|13,5", Riga(form, Nord, "ALTEZZA", "DIMENSIONE"));
             Assert.Equal("2,7", Riga(form, Sud, "ALTEZZA"));
 

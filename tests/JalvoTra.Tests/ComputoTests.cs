@@ -2,12 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
 using Xunit;
 
 using static JalvoTra.Tests.Ambiente;
@@ -118,12 +120,20 @@ namespace JalvoTra.Tests
             Ambiente.Chiama(form, "contextMenuStripCOMPUTO_Opening", form, new CancelEventArgs());
             Assert.Equal(new[] { "IfcWallStandardCase", "IfcWindow" }, collega.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
             Ambiente.Picker("ECM", Voce("A.01"), Voce("A.02"));
-            Collega(Lunghezza);
+            // each element's own Name, through a double-click on the Caratteristiche leaf
+            Collega(Lunghezza, f =>
+            {
+                Ambiente.Chiama(f, "mruEditFocus", Ambiente.Campo<MRUEdit>(f, "mruEditDescrizione"), EventArgs.Empty);
+                TreeList albero = Ambiente.Campo<TreeList>(f, "_treeListPropertiesIfcItem");
+                albero.FocusedNode = albero.Nodes[0].Nodes[0].Nodes.First(n => (string)n.GetValue(0) == "Name");
+                Ambiente.Chiama(f, "_treeListPropertiesIfcItem_DoubleClick", albero, EventArgs.Empty);
+            });
 
             collega.DropDownItems[0].PerformClick();
 
             Assert.Equal(new[] { "15ySL6HEeNzO4rxim9QUl0=6", "1vkgILPkzaArLrcY3PKuNS=5" }, Lunghezze(form));
             Assert.Equal(new[] { "15ySL6HEeNzO4rxim9QUl0=6", "1vkgILPkzaArLrcY3PKuNS=5" }, Lunghezze(form, "A.02"));
+            Assert.Equal(new[] { "Muro Sud", "Muro Nord" }, Ambiente.Campo<DataSet>(form, "xmlDataSet").Tables["computo"].Select("CODICETARIFFA = 'A.01'", "OGGETTO").Select(r => r["DESCRIZIONEMISURAZIONE"]));
             Chiudi(form);
         }
 
@@ -136,11 +146,17 @@ namespace JalvoTra.Tests
             form.Close();
             form = Ambiente.Avvia(modello);
             Seleziona(form, 45);
-            Ambiente.Rispondi(f => f is VociComputoAssociateForm, f => Ambiente.Campo<SimpleButton>(f, "buttonOk").PerformClick());
+            int[] colonne = null;
+            Ambiente.Rispondi(f => f is VociComputoAssociateForm, f =>
+            {
+                colonne = Ambiente.Campo<GridView>(f, "gridViewVoci").Columns.Select(c => c.VisibleIndex).ToArray();
+                Ambiente.Campo<SimpleButton>(f, "buttonOk").PerformClick();
+            });
             Collega("$Qto_WallBaseQuantities.Width$");
 
             Esegui(form, "toolStripMenuItemCollegaVociComputoGiaAssociate_Click");
 
+            Assert.Equal(new[] { 0, 1, 2, 3, 4 }, colonne);
             Assert.Contains("2pZqEl4cCbhbjGrqlxIKmz=0.1", Lunghezze(form));
             Chiudi(form);
         }
@@ -151,34 +167,30 @@ namespace JalvoTra.Tests
             string modello = Ambiente.Modello();
             string copia = Path.Combine(Path.GetDirectoryName(modello), "copia.ifc");
             MainForm form = ConMuroNordCollegato(modello);
-            Esegui(form, "backstageViewButtonItemSalva_ItemClick", null);
-            Ambiente.Rispondi(f => f.Text == "Salva con nome", f =>
-            {
-                Tutti(f).First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = copia;
-                ((Button)Tutti(f).First(c => c is Button && c.Text == "Save")).PerformClick();
-            });
+            RispondiSalva(f => f.Text == "Salva con nome", copia);
+            Esegui(form, "backstageViewButtonItemSalvaConNome_ItemClick", null);
+            Assert.DoesNotContain("A.01", File.ReadAllText(copia + "g"));
 
+            // once more to the same name after Salva: the dialog asks whether to overwrite, the user agrees
+            Esegui(form, "backstageViewButtonItemSalva_ItemClick", null);
+            RispondiSalva(f => f.Text == "Salva con nome", copia);
+            Ambiente.RispondiMessaggio(DialogResult.Yes);
             Esegui(form, "backstageViewButtonItemSalvaConNome_ItemClick", null);
 
             Assert.True(File.Exists(copia));
+            Assert.Contains("A.01", File.ReadAllText(copia + "g"));
             Assert.Equal(File.ReadAllText(modello + "g"), File.ReadAllText(copia + "g"));
             Chiudi(form);
         }
 
-        private static IEnumerable<Control> Tutti(Control c)
-        {
-            foreach (Control f in c.Controls)
-            {
-                yield return f;
-                foreach (Control n in Tutti(f))
-                    yield return n;
-            }
-        }
 
         [Fact]
         public void EditingOneLinkReplacesItsItemAndSavesTheDefaultFormulas()
         {
             MainForm form = ConMuroNordCollegato();
+            DataSet dati = Ambiente.Campo<DataSet>(form, "xmlDataSet");
+            dati.Tables["variabili-IfcWallStandardCase-elx"].Rows[0]["tilt"] = "90";
+            Esegui(form, "barButtonItemSalva_ItemClick", null);
             Seleziona(form, 41);
             Ambiente.Picker("ECM", Voce("B.02"));
             Collega("3*" + Lunghezza, f =>
@@ -201,6 +213,12 @@ namespace JalvoTra.Tests
             CollegaNuove(form);
             Assert.Equal("3*" + Lunghezza, iniziale);
             Assert.Contains("2ILz$gJs68TYA83gs8p_6F=12", Lunghezze(form, "C.03"));
+            // the next Salva keeps them, and the certification defaults stay as they were
+            Esegui(form, "barButtonItemSalva_ItemClick", null);
+            dati = new DataSet();
+            dati.ReadXml(MainForm.globalIFCFullPath + "g");
+            Assert.Equal("3*" + Lunghezza, dati.Tables["variabili-IfcWallStandardCase-ef5"].Rows[0]["lunghezza"]);
+            Assert.Equal("90", dati.Tables["variabili-IfcWallStandardCase-elx"].Rows[0]["tilt"]);
             Chiudi(form);
         }
 
@@ -213,7 +231,7 @@ namespace JalvoTra.Tests
             Ambiente.RispondiMessaggio(DialogResult.Yes);
             Collega("3*" + Lunghezza);
 
-            Esegui(form, "tsMenuModificaMultiplaECM_Click");
+            Ambiente.Campo<BarButtonItem>(form, "barButtonItemModificaCollegamentiTipo").PerformClick();
 
             Assert.Equal(Attese(18, 15, 12), Lunghezze(form));
             Assert.True(form.lDaSalvare);
@@ -264,10 +282,17 @@ namespace JalvoTra.Tests
         {
             MainForm form = ConMuroNordCollegato();
             Esegui(form, "barButtonItemSalva_ItemClick", null);
+            Panel pannello = Ambiente.Campo<Panel>(form, "panelRenderer");
+            Rectangle limiti = pannello.Bounds;
             string altro = Ambiente.Modello();
             Ambiente.Chiama(form, "ApriFileIFC", altro, null);
             Assert.Empty(Lunghezze(form));
             Assert.DoesNotContain("A.01", File.ReadAllText(Path.ChangeExtension(altro, ".ifcg")));
+            // the new 3D panel takes the old one's place and menu
+            Panel nuovo = Ambiente.Campo<Panel>(form, "panelRenderer");
+            Assert.NotSame(pannello, nuovo);
+            Assert.Equal(limiti, nuovo.Bounds);
+            Assert.Same(Ambiente.Campo<ContextMenuStrip>(form, "contextMenuStripPANELRENEDERER"), nuovo.ContextMenuStrip);
             Chiudi(form);
         }
 

@@ -80,7 +80,7 @@ namespace JalvoTra.Tests
 
             IFCItem finestra = m.Elementi.Single(e => e.ifcType == "IfcWindow");
             Assert.Equal("IfcWallStandardCase | Muro Nord", m.Caratteristiche(finestra.instance)[1].values["PlacementRelTo"]);
-            Assert.Equal(" Piano terra", Routine.getPianoFromCaratteristiche(m.Caratteristiche(finestra.instance)));
+            Assert.Equal("Piano terra", Routine.getPianoFromCaratteristiche(m.Caratteristiche(finestra.instance)));
             Assert.Equal("Primo piano", Routine.getPianoFromCaratteristiche(m.Caratteristiche(m.Elementi.Single(e => e.name == "Muro Primo").instance)));
         }
     }

@@ -95,6 +95,34 @@ namespace JalvoTra.Tests
             Assert.True(viewer._wizardMode);
             Assert.Equal(1, lista.Columns["ifcName"].GroupIndex);
             Assert.Equal(8, lista.DataRowCount);
+
+            // Raggruppa off, then the search filters again
+            Ambiente.Campo<DevExpress.XtraBars.BarButtonItem>(form, "barButtonItemRaggruppa").PerformClick();
+            Ambiente.Chiama(form, "searchControlProject_Validated", null, System.EventArgs.Empty);
+            Assert.Equal(3, lista.DataRowCount);
+            form.Close();
+        }
+
+        [Fact]
+        public void ScattaSavesAPictureOfThePanelInItsBackgroundColour()
+        {
+            MainForm form = Ambiente.Avvia(Ambiente.Modello());
+            Ambiente.Chiama(form, "barCheckItemPanelColorGrey_CheckedChanged", null, null);
+            string foto = Path.Combine(Path.GetDirectoryName(MainForm.globalIFCFullPath), "foto.jpg");
+            Ambiente.RispondiSalva(f => f.Text == "Save As", foto);
+            Ambiente.RispondiMessaggio(DialogResult.OK);
+
+            Ambiente.Campo<DevExpress.XtraBars.BarButtonItem>(form, "barButtonItemScatta").PerformClick();
+
+            Panel pannello = Ambiente.Campo<Panel>(form, "panelRenderer");
+            using (var immagine = new System.Drawing.Bitmap(foto))
+            {
+                Assert.Equal(pannello.Size, immagine.Size);
+                // below the state line, every point is the chosen grey
+                for (int x = 0; x < immagine.Width; x += 25)
+                    for (int y = 40; y < immagine.Height; y += 25)
+                        Assert.InRange(immagine.GetPixel(x, y).R + immagine.GetPixel(x, y).G + immagine.GetPixel(x, y).B, 3 * 128 - 30, 3 * 128 + 30);
+            }
             form.Close();
         }
 

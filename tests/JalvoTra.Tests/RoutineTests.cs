@@ -59,7 +59,7 @@ namespace JalvoTra.Tests
                 Gruppo("IfcObjectPlacement", "PlacementRelTo", "IfcWall | Muro 1"),
                 Gruppo("ContainedInStructure", "ContainedInStructure", "IfcBuildingStorey | Primo piano"),
             };
-            Assert.Equal("Primo piano", Routine.getPianoFromCaratteristiche(caratteristiche).Trim());
+            Assert.Equal("Primo piano", Routine.getPianoFromCaratteristiche(caratteristiche));
             caratteristiche[1].values["ContainedInStructure"] = "IfcBuilding | Edificio";
             Assert.Equal("", Routine.getPianoFromCaratteristiche(caratteristiche));
         }

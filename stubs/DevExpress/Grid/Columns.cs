@@ -179,6 +179,13 @@ namespace DevExpress.XtraGrid.Columns
             Add(c);
             return c;
         }
+
+        public GridColumn AddVisible(string fieldName)
+        {
+            GridColumn c = AddField(fieldName);
+            c.Visible = true;
+            return c;
+        }
     }
 
     public class GridColumnSortInfo

@@ -181,7 +181,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        // DevExpress criteria text; an empty string clears the filter.
+        // DevExpress criteria text; assigning one applies it (and enables the filter), an empty string clears it.
         public string ActiveFilterString
         {
             get { return FilterText; }
@@ -189,6 +189,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 filterString = value ?? "";
                 filterCriteria = null;
+                activeFilterEnabled = true;
                 MarkDirty();
             }
         }
@@ -200,6 +201,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 filterCriteria = value;
                 filterString = CriteriaOperator.ToString(value);
+                activeFilterEnabled = true;
                 MarkDirty();
             }
         }
