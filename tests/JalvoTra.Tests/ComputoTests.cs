@@ -174,7 +174,7 @@ namespace JalvoTra.Tests
             // once more to the same name after Salva: the dialog asks whether to overwrite, the user agrees
             Esegui(form, "backstageViewButtonItemSalva_ItemClick", null);
             RispondiSalva(f => f.Text == "Salva con nome", copia);
-            Ambiente.RispondiMessaggio(DialogResult.Yes);
+            Ambiente.RispondiMessaggio(DialogResult.OK);
             Esegui(form, "backstageViewButtonItemSalvaConNome_ItemClick", null);
 
             Assert.True(File.Exists(copia));
