@@ -1101,26 +1101,10 @@ namespace JalvoTra
         private void barButtonItemSalvaVariabiliPratica_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Salva le variabili di default nella pratica corrente
-            string stipo = ifcItemSelezionatiList[0].ifcType;
             DataSet ds = new DataSet();
             ds.ReadXml(MainForm.globalIFCFullPath + "g");
 
-            if (_ifcComputo != null)
-            {
-                DataTable tEf5 = ds.Tables["variabili-" + stipo + "-ef5"];
-                tEf5.Rows[0]["descrizione"] = mruEditDescrizione.Text;
-                tEf5.Rows[0]["partiuguali"] = mruEditPartiUguali.Text;
-                tEf5.Rows[0]["larghezza"] = mruEditLarghezza.Text;
-                tEf5.Rows[0]["lunghezza"] = mruEditLunghezza.Text;
-                tEf5.Rows[0]["hpeso"] = mruEditHPeso.Text;
-            }
-            else
-            {
-                DataTable tElx = ds.Tables["variabili-" + stipo + "-elx"];
-                tElx.Rows[0]["dimensione"] = mruEditDimensione.Text;
-                tElx.Rows[0]["altezza"] = mruEditAltezza.Text;
-                tElx.Rows[0]["tilt"] = mruEditTilt.Text;
-            }
+            ScriviVariabili(ds);
 
             // WriteXml rewrites the file from the whole loaded DataSet, so tables this form does
             // not touch are written back as they were read.
@@ -1131,16 +1115,12 @@ namespace JalvoTra
         }
 
         /// <summary>
-        /// Same as the project-level save but against impostazioni.xml in the system path. It also
-        /// needs both tables for the type, each with at least one row.
+        /// Writes the dialog's formulas into the first row of the type's "-ef5" table (computo) or
+        /// "-elx" table (certification), whichever is the dialog's mode.
         /// </summary>
-        private void barButtonItemSalvaVariabiliGenerali_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void ScriviVariabili(DataSet ds)
         {
-            // Salva le variabili di default nelle impostazioni generali
             string stipo = ifcItemSelezionatiList[0].ifcType;
-            DataSet ds = new DataSet();
-            ds.ReadXml(Settaggi.cJalvoTraSystemPath + "\\impostazioni.xml");
-
             if (_ifcComputo != null)
             {
                 DataTable tEf5 = ds.Tables["variabili-" + stipo + "-ef5"];
@@ -1157,6 +1137,18 @@ namespace JalvoTra
                 tElx.Rows[0]["altezza"] = mruEditAltezza.Text;
                 tElx.Rows[0]["tilt"] = mruEditTilt.Text;
             }
+        }
+
+        /// <summary>
+        /// Same as the project-level save but against impostazioni.xml in the system path.
+        /// </summary>
+        private void barButtonItemSalvaVariabiliGenerali_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            // Salva le variabili di default nelle impostazioni generali
+            DataSet ds = new DataSet();
+            ds.ReadXml(Settaggi.cJalvoTraSystemPath + "\\impostazioni.xml");
+
+            ScriviVariabili(ds);
 
             ds.WriteXml(Settaggi.cJalvoTraSystemPath + "\\impostazioni.xml");
             MessageBox.Show("Variabili di default salvate nelle impostazioni generali correttamente");
