@@ -8,6 +8,7 @@
  */
 using System;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.XtraBars;
@@ -100,7 +101,7 @@ namespace JalvoTra
 
         /// <summary>
         /// Returns PARTIUGUALI × LUNGHEZZA × LARGHEZZA × ALTEZZA rounded to 2 decimals.
-        /// Measurements have "." changed to "," before they are parsed with the current culture.
+        /// Measurements are read with either "," or "." as the decimal separator, whatever the culture.
         /// Missing, unparseable or zero values become 1. For example, 2, 3.5, empty and empty give
         /// 7.
         /// </summary>
@@ -115,18 +116,19 @@ namespace JalvoTra
                 double.TryParse(view.GetListSourceRowCellValue(listSourceRowIndex,"PREZZO").ToString(),out prezzoProvvisorio);
             }
             if (view.GetListSourceRowCellValue(listSourceRowIndex,"PARTIUGUALI")!=null){
-                double.TryParse(view.GetListSourceRowCellValue(listSourceRowIndex,"PARTIUGUALI").ToString().Replace(".",","),out partiUgualiProvvisorio);
+                double.TryParse(view.GetListSourceRowCellValue(listSourceRowIndex,"PARTIUGUALI").ToString().Replace(",","."),NumberStyles.Float,CultureInfo.InvariantCulture,out partiUgualiProvvisorio);
             }
             if (view.GetListSourceRowCellValue(listSourceRowIndex,"LUNGHEZZA")!=null){
-                double.TryParse(view.GetListSourceRowCellValue(listSourceRowIndex,"LUNGHEZZA").ToString().Replace(".",","),out lunghezzaProvvisorio);
+                double.TryParse(view.GetListSourceRowCellValue(listSourceRowIndex,"LUNGHEZZA").ToString().Replace(",","."),NumberStyles.Float,CultureInfo.InvariantCulture,out lunghezzaProvvisorio);
             }
             if (view.GetListSourceRowCellValue(listSourceRowIndex,"LARGHEZZA")!=null){
-                double.TryParse(view.GetListSourceRowCellValue(listSourceRowIndex,"LARGHEZZA").ToString().Replace(".",","),out larghezzaProvvisorio);
+                double.TryParse(view.GetListSourceRowCellValue(listSourceRowIndex,"LARGHEZZA").ToString().Replace(",","."),NumberStyles.Float,CultureInfo.InvariantCulture,out larghezzaProvvisorio);
             }
             if (view.GetListSourceRowCellValue(listSourceRowIndex,"ALTEZZA")!=null){
-                double.TryParse(view.GetListSourceRowCellValue(listSourceRowIndex,"ALTEZZA").ToString().Replace(".",","),out altezzaProvvisorio);
+                double.TryParse(view.GetListSourceRowCellValue(listSourceRowIndex,"ALTEZZA").ToString().Replace(",","."),NumberStyles.Float,CultureInfo.InvariantCulture,out altezzaProvvisorio);
             }
             //qui mi trovo la riga giusta: MI BASTA D'AVERE IL VALORE MINORE DI PARTI E 1 SU LE ALTRE CONDIZIONI
+            bool lSenzaMisure=partiUgualiProvvisorio==0 & lunghezzaProvvisorio==0 & larghezzaProvvisorio==0 & altezzaProvvisorio==0;
             if (prezzoProvvisorio==0){
                 prezzoProvvisorio=1;
             }
@@ -143,9 +145,8 @@ namespace JalvoTra
                 altezzaProvvisorio=1;
             }
             // The price is at least 1 here unless it is negative, so the test depends on the four
-            // measurements. A row with no measurements returns 0, and so does a row measured
-            // exactly 1 × 1 × 1 × 1.
-            if (prezzoProvvisorio > 0 & partiUgualiProvvisorio==1 & lunghezzaProvvisorio==1 & larghezzaProvvisorio==1 & altezzaProvvisorio==1){
+            // measurements. A row with no measurements returns 0; one measured 1 × 1 × 1 × 1 gives 1.
+            if (prezzoProvvisorio > 0 & lSenzaMisure){
                 return 0;
             }
             else{
@@ -172,9 +173,9 @@ namespace JalvoTra
             GridView view = sender as GridView;
             // These lookups run for every cell, but only CODICETARIFFA group rows use them,
             // building "code - description - € price/unit".
-            var provDescEs=((GridView)sender).GetListSourceRowCellValue(e.ListSourceRowIndex, "DESCRIZIONEESTESA").ToString();
-            var provPrezzo=((GridView)sender).GetListSourceRowCellValue(e.ListSourceRowIndex, "PREZZO").ToString();
-            var provUm=((GridView)sender).GetListSourceRowCellValue(e.ListSourceRowIndex, "UNITA").ToString();
+            var provDescEs=Convert.ToString(((GridView)sender).GetListSourceRowCellValue(e.ListSourceRowIndex, "DESCRIZIONEESTESA"));
+            var provPrezzo=Convert.ToString(((GridView)sender).GetListSourceRowCellValue(e.ListSourceRowIndex, "PREZZO"));
+            var provUm=Convert.ToString(((GridView)sender).GetListSourceRowCellValue(e.ListSourceRowIndex, "UNITA"));
             if (e.IsForGroupRow && e.Column.FieldName== "CODICETARIFFA"){
                 e.DisplayText = string.Format("{0} - {1} - € {2}/{3}", e.Value, provDescEs, provPrezzo, provUm);
             }
@@ -201,9 +202,9 @@ namespace JalvoTra
             if (e.SummaryProcess==CustomSummaryProcess.Calculate && tagColumn==1){
                 // prezzoVoce is overwritten on every row, so the group uses the last row's PREZZO.
                 // prezzoTotale adds up the rows' TOTALE values.
-                double.TryParse(Convert.ToString(((GridView)sender).GetRowCellValue(e.RowHandle, "PREZZO")).Replace(".",","), out prezzoVoce);
+                double.TryParse(Convert.ToString(((GridView)sender).GetRowCellValue(e.RowHandle, "PREZZO")).Replace(",","."), NumberStyles.Float, CultureInfo.InvariantCulture, out prezzoVoce);
                 double prezzoTotaleTemp;
-                double.TryParse(Convert.ToString(((GridView)sender).GetRowCellValue(e.RowHandle, "gridColumnTOTALE")).Replace(".",","), out prezzoTotaleTemp);
+                double.TryParse(Convert.ToString(((GridView)sender).GetRowCellValue(e.RowHandle, "gridColumnTOTALE")).Replace(",","."), NumberStyles.Float, CultureInfo.InvariantCulture, out prezzoTotaleTemp);
                 prezzoTotale+=prezzoTotaleTemp;
             }
 

@@ -29,11 +29,20 @@ namespace JalvoTra
         {
             buttonAvanti.Enabled = false;
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Settaggi.cJalvoTraUpdateUrl + "/bin/update.aspx?prodotto=" + 32 + "&versione=1.07" + "&anno=" + '1');
-            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            if (response.StatusCode == HttpStatusCode.OK)
+            HttpWebResponse response;
+            try
+            {
+                response = (HttpWebResponse)request.GetResponse();
+            }
+            catch (WebException)
+            {
+                response = null;
+            }
+            if (response != null && response.StatusCode == HttpStatusCode.OK)
             {
                 StreamReader readStream = new StreamReader(response.GetResponseStream());
                 string s = readStream.ReadToEnd();
+                readStream.Close();
                 string[] res = Regex.Split(s, "<br>");
                 cUrl = res[2].ToString();
                 string nuovaVersione = res[1].ToString().Substring(9, res[1].ToString().Length - 9).Trim();
@@ -106,6 +115,7 @@ namespace JalvoTra
         {
             lDownload = false;
             progressBarControl1.Position = 100;
+            buttonScarica.Enabled = true;
             if (e.Cancelled)
             {
                 MessageBox.Show("Il download dell'aggiornamento è stato interrotto");
@@ -121,7 +131,6 @@ namespace JalvoTra
             labelInfo.Text = "Premere Avanti per installare subito il service pack (il programma verrà chiuso)" + "\r\n\r\n" +
                              "Premere Annulla per installare manualmente il service pack. Il file è stato salvato in: " + Settaggi.cJalvoTraBinPath + "\\" + getFilename(cUrl);
             lDownloadCompletato = true;
-            buttonScarica.Enabled = true;
         }//wc_DownloadFileCompleted
         private void buttonNovita_Click(object sender, EventArgs e)
         {

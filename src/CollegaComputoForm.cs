@@ -71,8 +71,8 @@ namespace JalvoTra
         public string ifcType;
         public string prezzo;
         /// <summary>
-        /// True when the source already had cSelezionato set. It enables the replace menu item,
-        /// skips loading saved defaults and makes popolaCampi clear bindings before adding them
+        /// True when the source already had cSelezionato set. It enables the replace menu item (for a
+        /// price-list source), skips loading saved defaults and makes popolaCampi clear bindings before adding them
         /// again.
         /// </summary>
         public bool lEdit;
@@ -204,7 +204,7 @@ namespace JalvoTra
             }
             this.ifcItemSelezionatiList = listItemSelezionati;
 
-            barButtonItemSostituisciVoce.Enabled = lEdit;
+            barButtonItemSostituisciVoce.Enabled = lEdit && _ifcComputo != null;
 
             this._listIFC = listIFC;
             this._listCaratteristicheIFC = listCaratteristicheIFC;
@@ -221,6 +221,14 @@ namespace JalvoTra
             { mruEditHPeso.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\mru_alt.xml") ; }
             if (System.IO.File.Exists(Settaggi.cJalvoTraDataPath + "\\mru_desc.xml"))
             { mruEditDescrizione.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\mru_desc.xml") ; }
+            if (System.IO.File.Exists(Settaggi.cJalvoTraDataPath + "\\mru_dim_elx.xml"))
+            { mruEditDimensione.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\mru_dim_elx.xml") ; }
+            if (System.IO.File.Exists(Settaggi.cJalvoTraDataPath + "\\mru_alt_elx.xml"))
+            { mruEditAltezza.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\mru_alt_elx.xml") ; }
+            if (System.IO.File.Exists(Settaggi.cJalvoTraDataPath + "\\mru_tilt_elx.xml"))
+            { mruEditTilt.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\mru_tilt_elx.xml") ; }
+            if (System.IO.File.Exists(Settaggi.cJalvoTraDataPath + "\\mru_ori_elx.xml"))
+            { mruEditOrientamento.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\mru_ori_elx.xml") ; }
 
             // popolaCampi runs before the tree is built because it allocates listKeyValues, which
             // the double-click handler and the formula checks index into.
@@ -430,23 +438,28 @@ namespace JalvoTra
 
                     if (var.cFBIMDescrizioneMisurazione != null && !var.cFBIMDescrizioneMisurazione.Equals(""))
                     {
-                        addKeyValue(var.cFBIMDescrizioneMisurazione, i);
+                        for (int k = 0; k < ifcItemSelezionatiList.Count; k++)
+                            addKeyValue(var.cFBIMDescrizioneMisurazione, k);
                     }
                     if (var.cFBIMLunghezza != null && !var.cFBIMLunghezza.Equals(""))
                     {
-                        addKeyValue(var.cFBIMLunghezza, i);
+                        for (int k = 0; k < ifcItemSelezionatiList.Count; k++)
+                            addKeyValue(var.cFBIMLunghezza, k);
                     }
                     if (var.cFBIMLarghezza != null && !var.cFBIMLarghezza.Equals(""))
                     {
-                        addKeyValue(var.cFBIMLarghezza, i);
+                        for (int k = 0; k < ifcItemSelezionatiList.Count; k++)
+                            addKeyValue(var.cFBIMLarghezza, k);
                     }
                     if (var.cFBIMPartiUguali != null && !var.cFBIMPartiUguali.Equals(""))
                     {
-                        addKeyValue(var.cFBIMPartiUguali, i);
+                        for (int k = 0; k < ifcItemSelezionatiList.Count; k++)
+                            addKeyValue(var.cFBIMPartiUguali, k);
                     }
                     if (var.cFBIMAltezza != null && !var.cFBIMAltezza.Equals(""))
                     {
-                        addKeyValue(var.cFBIMAltezza, i);
+                        for (int k = 0; k < ifcItemSelezionatiList.Count; k++)
+                            addKeyValue(var.cFBIMAltezza, k);
                     }
 
                     // Saved defaults apply only when lEdit is false. They come from the first row
@@ -583,19 +596,23 @@ namespace JalvoTra
 
                     if (var.cFBIMDimensione != null && !var.cFBIMDimensione.Equals(""))
                     {
-                        addKeyValue(var.cFBIMDimensione, i);
+                        for (int k = 0; k < ifcItemSelezionatiList.Count; k++)
+                            addKeyValue(var.cFBIMDimensione, k);
                     }
                     if (var.cFBIMAltezza != null && !var.cFBIMAltezza.Equals(""))
                     {
-                        addKeyValue(var.cFBIMAltezza, i);
+                        for (int k = 0; k < ifcItemSelezionatiList.Count; k++)
+                            addKeyValue(var.cFBIMAltezza, k);
                     }
                     if (var.cFBIMTilt != null && !var.cFBIMTilt.Equals(""))
                     {
-                        addKeyValue(var.cFBIMTilt, i);
+                        for (int k = 0; k < ifcItemSelezionatiList.Count; k++)
+                            addKeyValue(var.cFBIMTilt, k);
                     }
                     if (var.cFBIMOrientamento != null && !var.cFBIMOrientamento.Equals(""))
                     {
-                        addKeyValue(var.cFBIMOrientamento, i);
+                        for (int k = 0; k < ifcItemSelezionatiList.Count; k++)
+                            addKeyValue(var.cFBIMOrientamento, k);
                     }
 
                     // As in the price-list branch, defaults come from the "-elx" table for the
@@ -941,12 +958,15 @@ namespace JalvoTra
                     string key = multiName[1];
 
                     // The category is looked up in the property sets first and then in the
-                    // characteristics; it must be in one of them, because categoryTemp.values is
-                    // read next.
+                    // characteristics; a category in neither adds nothing, like a missing key.
                     var categoryTemp = _listIFC[index].Find(x => x.category == category);
                     if (categoryTemp == null)
                     {
                         categoryTemp = _listCaratteristicheIFC[index].Find(x => x.category == category);
+                    }
+                    if (categoryTemp == null)
+                    {
+                        continue;
                     }
 
                     // FirstOrDefault returns the default pair, with null key and value, when the
@@ -1009,8 +1029,9 @@ namespace JalvoTra
         /// <summary>
         /// Shows the selection dialog exported by JalvoTraECM.dll from the bin path. A positive
         /// return copies the chosen entry's fields into _ifcComputo, and popolaCampi then rebuilds
-        /// entries and bindings from _ifcComputo. The menu item is enabled only in edit mode, which
-        /// is why popolaCampi clears bindings there.
+        /// entries and bindings from _ifcComputo. The menu item is enabled only when editing a
+        /// price-list link, which is why popolaCampi clears bindings there. The library is finalized
+        /// and released once the dialog has answered.
         /// </summary>
         private void barButtonItemSostituisciVoce_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -1066,6 +1087,10 @@ namespace JalvoTra
         ref cNonSoggettoARibasso,
         ref cEsplodiAnalisi,
         ref cDescrizioneMisurazione, 6);
+
+            IntPtr pAddressOfFunctionToCallFinalize = NativeMethods.GetProcAddress(pDllCOMPUTO, "dxFinalize");
+            ((dxFinalize)Marshal.GetDelegateForFunctionPointer(pAddressOfFunctionToCallFinalize, typeof(dxFinalize)))();
+            NativeMethods.FreeLibrary(pDllCOMPUTO);
 
             // Only a positive result updates the source; cTipoArchivio is returned but not stored.
             if (nIntOk > 0)

@@ -43,6 +43,8 @@ namespace JalvoTra
         private void buttonOk_Click(object sender, EventArgs e)
         {
             DialogResult = System.Windows.Forms.DialogResult.OK;
+            textEditEF5DESCRIZIONE.DataBindings[0].BindingManagerBase.EndCurrentEdit();
+            textEditELXDIMENSIONE.DataBindings[0].BindingManagerBase.EndCurrentEdit();
 
             if (_pratica)
                 xmlDataSet.WriteXml(MainForm.globalIFCFullPath + "g");

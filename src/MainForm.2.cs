@@ -41,7 +41,7 @@ namespace JalvoTra
             tempPanel.Dock = this.panelRenderer.Dock;
             tempPanel.ContextMenuStrip = this.panelRenderer.ContextMenuStrip;
 
-            typeof(Panel).InvokeMember("DoubleBuffered", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, this.panelRenderer, new object[] { true });
+            typeof(Panel).InvokeMember("DoubleBuffered", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.SetProperty, null, tempPanel, new object[] { true });
 
 
             this.Controls.Add(tempPanel);
@@ -52,6 +52,7 @@ namespace JalvoTra
             _model = new IFCModel();
 
             _viewer = new TreeIFCViewer(_model, _treeView, _gridViewProject, _treeListPropertiesProject, _treeListPropertiesIfcItem, _treeListLivelli, gridViewEF5, gridViewELX);
+            _renderer.Dispose();
             _renderer = new SharpDXRenderer(_model, panelRenderer);
             panelRenderer.Visible = true;
 
@@ -335,9 +336,7 @@ namespace JalvoTra
                     }
                 }
 
-                string cIDUnicoElemento2 = _treeView.SelectedNode.Text;
-                int index2 = cIDUnicoElemento2.IndexOf("(GlobalId: ");
-                cIDUnicoElemento2 = cIDUnicoElemento2.Substring(index2 + 11, 22);
+                string cIDUnicoElemento2 = ifcItemSelezionatiList[0].globalId;
                 if (cCodiceVoce != null)
                 {
                     AggiungiRecordComputoSelezionati(IFCComputoListS);
@@ -349,7 +348,7 @@ namespace JalvoTra
                     lDaSalvare = true;
                 }
             }
-            catch (StackOverflowException see)
+            catch (Exception see)
             {
                 MessageBox.Show(see.Message);
             }
@@ -389,9 +388,7 @@ namespace JalvoTra
                 ShowPassaDato azCapptez = (ShowPassaDato)Marshal.GetDelegateForFunctionPointer(procDelegate, typeof(ShowPassaDato));
                 azCapptez(ref cTipoArchivio, ref cPathListino, ref cTipoElemento, ref cIDUnicoElemento, ref cValore, ref cTipoValore, ref cUM, ref cDescrizione);
 
-                string cOggetto = _treeView.SelectedNode.Text;
-                int index2 = cOggetto.IndexOf("(GlobalId: ");
-                cOggetto = cOggetto.Substring(index2 + 11, 22);
+                string cOggetto = ifcItemSelezionatiList[0].globalId;
                 
                 if(cIDUnicoElemento!=null)
                 {
@@ -444,7 +441,7 @@ namespace JalvoTra
                     lDaSalvare = true;
                 }
             }
-            catch (StackOverflowException see)
+            catch (Exception see)
             {
                 MessageBox.Show(see.Message);
             }
@@ -658,7 +655,7 @@ namespace JalvoTra
 
         private void contextMenuStripCOMPUTO_Opening(object sender, CancelEventArgs e)
         {
-            if (_viewer._selectedIfcItemList.Count == 1)
+            if (_viewer._selectedIfcItemList.Count <= 1)
             {
                 if (toolStripMenuItemCollegaNuoveVociComputo.HasDropDownItems)
                     toolStripMenuItemCollegaNuoveVociComputo.DropDownItems.Clear();

@@ -14,7 +14,7 @@ namespace JalvoTra
     {
         private void contextMenuStripCERTIFICAZIONE_Opening(object sender, CancelEventArgs e)
         {
-            if (_viewer._selectedIfcItemList.Count == 1)
+            if (_viewer._selectedIfcItemList.Count <= 1)
             {
                 if (this.btnMenuCollegaRecords.HasDropDownItems)
                 {

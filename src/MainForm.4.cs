@@ -86,7 +86,7 @@ namespace JalvoTra {
                     for (int i = 0; i < rowCount; i++)
                     {
                         int rh = _gridViewProject.GetVisibleRowHandle(i);
-                        if (((String)_gridViewProject.GetGroupRowValue(rh)).Equals(IFCComputoList_[0].cTipoElemento))
+                        if (String.Equals((String)_gridViewProject.GetGroupRowValue(rh), IFCComputoList_[0].cTipoElemento))
                         {
 
 

@@ -141,7 +141,7 @@ namespace JalvoTra
                     {
                         int rowHandle = _gridViewProject.GetVisibleRowHandle(i);
 
-                        if (_gridViewProject.GetGroupRowValue(rowHandle).Equals(ifccertificazioneList[0].cTipoElemento))
+                        if (String.Equals((string)_gridViewProject.GetGroupRowValue(rowHandle), ifccertificazioneList[0].cTipoElemento))
                         {
                             int childRowCount = _gridViewProject.GetChildRowCount(rowHandle);
                             for (int i2 = 0; i2 < childRowCount; i2++)
@@ -426,7 +426,7 @@ namespace JalvoTra
             {
                 int rowHandle = _gridViewProject.GetVisibleRowHandle(i);
 
-                if (_gridViewProject.GetGroupRowValue(rowHandle).Equals(ifccomputoList[0].cTipoElemento))
+                if (String.Equals((string)_gridViewProject.GetGroupRowValue(rowHandle), ifccomputoList[0].cTipoElemento))
                 {
                     int childRowCount = _gridViewProject.GetChildRowCount(rowHandle);
                     for (int i2 = 0; i2 < childRowCount; i2++)

@@ -53,7 +53,7 @@ namespace JalvoTra
                 //verifichiamo se i gruppi corrispondono al tipo di elemento e ricerchiamo l'instance relativo
                 int dataRow = _gridViewProject.GetVisibleRowHandle(i);
 
-                if (((string)_gridViewProject.GetGroupRowValue(dataRow)).Equals(ifccertificazioneList[0].cTipoElemento))
+                if (String.Equals((string)_gridViewProject.GetGroupRowValue(dataRow), ifccertificazioneList[0].cTipoElemento))
                 {
                     int childrenCount = _gridViewProject.GetChildRowCount(dataRow);
                     for (int k = 0; k < childrenCount; k++)
@@ -391,9 +391,11 @@ namespace JalvoTra
             {
                 bool visible = bool.Parse(_gridViewProject.GetRowCellValue(row, _gridViewProject.Columns["visible"]).ToString());
 
-                _treeView.SelectedNode.ImageIndex = _treeView.SelectedNode.SelectedImageIndex = visible ? 2 : 0;
+                foreach (TreeNode n in Collect(_treeView.Nodes))
+                    if (n.Tag != null && (n.Tag as TreeIFCitemView).Instance.ToString().Equals(_gridViewProject.GetRowCellValue(row, "instance")))
+                        n.ImageIndex = n.SelectedImageIndex = visible ? 2 : 0;
 
-                _gridViewProject.GetFocusedDataRow().SetField<bool>("visible", !visible);
+                _gridViewProject.GetDataRow(row).SetField<bool>("visible", !visible);
 
                 _renderer.Redraw();
             }

@@ -67,14 +67,23 @@ namespace JalvoTra
             if (barStaticItemCaricamento.Visibility == BarItemVisibility.Always)
             {
                 HttpWebRequest sendrequest = (HttpWebRequest)WebRequest.Create(Settaggi.cJalvoTraFaqUrl + "/faq.aspx?id=" + 32.ToString());
-                HttpWebResponse myResponse = (HttpWebResponse)sendrequest.GetResponse();
+                HttpWebResponse myResponse;
+                try
+                {
+                    myResponse = (HttpWebResponse)sendrequest.GetResponse();
+                }
+                catch (WebException)
+                {
+                    myResponse = null;
+                }
 
-                if (myResponse.StatusCode == HttpStatusCode.OK)
+                if (myResponse != null && myResponse.StatusCode == HttpStatusCode.OK)
                 {
                     barStaticItemCaricamento.Visibility = BarItemVisibility.Never;
                     Stream stmRisposta = myResponse.GetResponseStream();
                     StreamReader readerRisposta = new StreamReader(stmRisposta);
                     string sTextRisposta = readerRisposta.ReadToEnd();
+                    readerRisposta.Close();
 
                     XmlDocument docInfo = new XmlDocument();
                     docInfo.LoadXml(sTextRisposta);
@@ -165,6 +174,8 @@ namespace JalvoTra
                 panelRenderer.Refresh();
                 gfx.CopyFromScreen(this.PointToScreen(panelRenderer.Location), new System.Drawing.Point(0, 0), panelRenderer.Size);
                 bitmap.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                gfx.Dispose();
+                bitmap.Dispose();
 
 
                 MessageBox.Show("L'immagine è stata salvata in " + saveFileDialog1.FileName + "");

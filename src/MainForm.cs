@@ -470,6 +470,12 @@ namespace JalvoTra
                 dockPanelLIVELLI.Height = _treeListLivelli.Height;
 
             }
+            else
+            {
+                SplashScreenManager.CloseForm(false);
+                System.Windows.Forms.MessageBox.Show("Impossibile aprire il file IFC " + fileName, "JalvoTra");
+                return;
+            }
 
             globalIFCFullPath = Path.GetFullPath(fileName);
             globalFileName = globalIFCFullPath.Substring(0, globalIFCFullPath.Length - 4);

@@ -12,7 +12,7 @@ namespace JalvoTra
         {
             string cPiano = "";
             IFCProperty propPlace = listCaratteristiche.Find(delegate (IFCProperty x) { return x.category == "IfcObjectPlacement"; });
-            if (propPlace.values.ContainsKey("PlacementRelTo"))
+            if (propPlace != null && propPlace.values.ContainsKey("PlacementRelTo"))
             {
                 cPiano = propPlace.values["PlacementRelTo"];
 
@@ -24,7 +24,7 @@ namespace JalvoTra
                 {
                     cPiano = "";
                     IFCProperty propContainedIn = listCaratteristiche.Find(delegate (IFCProperty x) { return x.category == "ContainedInStructure"; });
-                    if (propContainedIn.values.ContainsKey("ContainedInStructure"))
+                    if (propContainedIn != null && propContainedIn.values.ContainsKey("ContainedInStructure"))
                     {
                         cPiano = propContainedIn.values["ContainedInStructure"];
                         if (cPiano.Contains("IfcBuildingStorey"))

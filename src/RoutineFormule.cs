@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace JalvoTra
@@ -15,7 +16,7 @@ namespace JalvoTra
             {
                 foreach (KeyValuePair<string,object> item in listKeyValues )
                 {
-                    formula = formula.Replace(item.Key, item.Value.ToString());
+                    formula = formula.Replace(item.Key, Convert.ToString(item.Value, CultureInfo.InvariantCulture));
                 }
             }
             else

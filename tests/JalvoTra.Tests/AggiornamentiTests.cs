@@ -20,12 +20,19 @@ namespace JalvoTra.Tests
         private readonly Process sito;
         private readonly MainForm form;
 
-        public AggiornamentiTests()
+        // a port of this machine on which nothing listens
+        private static int PortaLibera()
         {
             var libera = new TcpListener(IPAddress.Loopback, 0);
             libera.Start();
             int porta = ((IPEndPoint)libera.LocalEndpoint).Port;
             libera.Stop();
+            return porta;
+        }
+
+        public AggiornamentiTests()
+        {
+            int porta = PortaLibera();
             sito = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(cartella, "Sito.exe") + "\" " + porta) { UseShellExecute = false, RedirectStandardOutput = true });
             sito.StandardOutput.ReadLine(); // "Sito in ascolto su ..."
             form = Ambiente.Avvia();
@@ -81,6 +88,14 @@ namespace JalvoTra.Tests
         [Fact]
         public void FaqMostraLeVociDelSitoConLeLoroImmagini()
         {
+            // the site unreachable: a message, and the next click asks again
+            string sito = Settaggi.cJalvoTraFaqUrl, titolo = null;
+            Settaggi.cJalvoTraFaqUrl = "http://localhost:" + PortaLibera();
+            Ambiente.Rispondi(f => f.GetType().Name.Contains("MessageBox"), f => { titolo = f.Text; f.Close(); });
+            Ambiente.Chiama(form, "barButtonItemFAQ_ItemClick", null, null);
+            Assert.Equal("Attenzione", titolo);
+            Settaggi.cJalvoTraFaqUrl = sito;
+
             Ambiente.Chiama(form, "barButtonItemFAQ_ItemClick", null, null);
             BarButtonItem[] voci = Ambiente.Campo<PopupMenu>(form, "popupMenuFAQ").ItemLinks.Select(l => l.Item).OfType<BarButtonItem>().ToArray();
             Assert.Equal(new[] { "Video: collegare le voci del computo", "Guida: certificazione energetica" }, voci.Select(v => v.Caption));
@@ -94,6 +109,12 @@ namespace JalvoTra.Tests
             AutoUpdateForm f = Avanti("1.07");
             Assert.Equal("Nessun aggiornamento attualmente disponibile", Ambiente.Campo<Label>(f, "labelInfo").Text);
             Assert.Equal("Fine", Ambiente.Campo<Control>(f, "buttonAnnulla").Text);
+            f.Close();
+
+            // the update site unreachable
+            Settaggi.cJalvoTraUpdateUrl = "http://127.0.0.1:" + PortaLibera();
+            f = Avanti("1.07");
+            Assert.Equal("Connessione non disponibile", Ambiente.Campo<Label>(f, "labelTitle").Text);
             f.Close();
         }
     }

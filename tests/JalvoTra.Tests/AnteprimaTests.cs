@@ -68,16 +68,34 @@ namespace JalvoTra.Tests
             return File.ReadAllLines(log).Last(l => l.Contains(ifcg));
         }
 
-        [Fact]
-        public void ComputoPreviewShowsTheSelectedRowsWithTotalsAndExports()
+        // also where the decimal separator is a dot
+        [Theory]
+        [InlineData("it-IT")]
+        [InlineData("en-US")]
+        public void ComputoPreviewShowsTheSelectedRowsWithTotalsAndExports(string nomeCultura)
         {
+            CultureInfo.CurrentCulture = new CultureInfo(nomeCultura);
             MainForm form = DueMuriComputati();
             string[] oggetti = null, totali = null, voci = null, tipi = null;
-            Anteprima(f => f is AnteprimaComputoForm, v => { oggetti = Righe(v, "OGGETTO"); totali = Righe(v, "gridColumnTOTALE"); tipi = Gruppi(v, 0); voci = Gruppi(v, 1); });
+            Exception senzaRiga = null;
+            string unaParte = null;
+            Anteprima(f => f is AnteprimaComputoForm, v =>
+            {
+                oggetti = Righe(v, "OGGETTO"); totali = Righe(v, "gridColumnTOTALE"); tipi = Gruppi(v, 0); voci = Gruppi(v, 1);
+                // display text asked for no source row, as for the filter panel
+                senzaRiga = Record.Exception(() => v.GetRowCellDisplayText(DevExpress.XtraGrid.GridControl.InvalidRowHandle, "CODICETARIFFA"));
+                // one equal part and no other measurement
+                v.SetRowCellValue(0, "LUNGHEZZA", "");
+                v.SetRowCellValue(0, "ALTEZZA", "");
+                v.SetRowCellValue(0, "PARTIUGUALI", "1");
+                unaParte = Convert.ToString(v.GetRowCellValue(0, "gridColumnTOTALE"));
+            });
             Ambiente.Chiama(form, "barButtonItemEF5_ItemClick", null, null);
 
             Assert.Equal(new[] { Sud, Nord }.OrderBy(x => x), oggetti.OrderBy(x => x));
-            Assert.Equal(new[] { "13,5", "16,2" }, totali.OrderBy(x => x));
+            Assert.Equal(new[] { 13.5.ToString(), 16.2.ToString() }, totali.OrderBy(x => x));
+            Assert.Null(senzaRiga);
+            Assert.Equal("1", unaParte);
             Assert.Single(tipi);
             Assert.Contains(string.Format("B.02 - Intonaco civile - € 12,50/m2 {0:C} * {1:C} = {2:C}", 29.7, 12.5, 371.25), Assert.Single(voci));
             Assert.EndsWith("computo selezionati 2", Rapporto("Computo", form));

@@ -47,9 +47,11 @@ namespace JalvoTra.Tests
             });
         }
 
+        // with the element list's groups expanded, as a click on an element of the tree leaves them
         public static MainForm MuroNordCollegato()
         {
             MainForm form = Ambiente.Avvia(Ambiente.Modello());
+            Ambiente.Campo<GridView>(form, "_gridViewProject").ExpandAllGroups();
             Seleziona(form, 41);
             Ambiente.Picker("ELX", Struttura("M01"));
             Rispondi("$Qto_WallBaseQuantities.Length$*$Qto_WallBaseQuantities.Height$", "$Qto_WallBaseQuantities.Height$", "90", "180");
@@ -120,6 +122,23 @@ namespace JalvoTra.Tests
             Assert.Equal("4,86|30|Piano terra", Riga(form, Sud, colonne));
             Assert.Equal("3|30|Primo piano", Riga(form, Primo, colonne));
             Assert.Equal("[OGGETTO] = '" + Nord + "'", Ambiente.Campo<GridView>(form, "gridViewELX").ActiveFilterString);
+
+            // the saved formulas, edited with two elements selected, are composed with each one's
+            // values (also when not among the recent formulas); the price-list replacement is not offered here
+            System.IO.File.Delete(System.IO.Path.Combine(Settaggi.cJalvoTraDataPath, "mru_dim_elx.xml"));
+            Seleziona(form, 41, 43);
+            elx.FocusedRowHandle = elx.LocateByValue("OGGETTO", Nord);
+            CollegaComputoForm dialogo = null;
+            bool sostituisci = true;
+            Ambiente.Rispondi(f => f is CollegaComputoForm, f =>
+            {
+                dialogo = (CollegaComputoForm)f;
+                sostituisci = Ambiente.Campo<DevExpress.XtraBars.BarButtonItem>(f, "barButtonItemSostituisciVoce").Enabled;
+                Ambiente.Campo<SimpleButton>(f, "buttonOk").PerformClick();
+            });
+            Ambiente.Chiama(form, "gridViewELX_DoubleClick", form, null);
+            Assert.Equal(new[] { "4,05", "4,86" }, dialogo.IFCCertificazioneList.Select(c => c.cDimensione));
+            Assert.False(sostituisci);
             Chiudi(form);
         }
 

@@ -58,9 +58,11 @@ namespace JalvoTra.Tests
                 .Select(r => r["OGGETTO"] + "=" + r["LUNGHEZZA"]).ToArray();
         }
 
+        // with the element list's groups expanded, as a click on an element of the tree leaves them
         private static MainForm ConMuroNordCollegato(string modello = null)
         {
             MainForm form = Ambiente.Avvia(modello ?? Ambiente.Modello());
+            Ambiente.Campo<GridView>(form, "_gridViewProject").ExpandAllGroups();
             Seleziona(form, 41);
             Ambiente.Picker("ECM", Voce("A.01"));
             Collega("2*" + Lunghezza);
@@ -78,6 +80,8 @@ namespace JalvoTra.Tests
         {
             MainForm form = Ambiente.Avvia(Ambiente.Modello());
             Seleziona(form, 41);
+            // no node of the tree selected: the element list's selection alone
+            Ambiente.Campo<TreeView>(form, "_treeView").SelectedNode = null;
             Ambiente.Picker("ECM", Voce("A.01"));
             bool okConFormulaErrata = true;
             Collega("2*" + Lunghezza, f =>
@@ -99,7 +103,15 @@ namespace JalvoTra.Tests
         [Fact]
         public void CancellingThePickerAddsNothing()
         {
-            MainForm form = Ambiente.Avvia(Ambiente.Modello());
+            // before a model is opened the menus open, and linking ends in a message
+            MainForm form = Ambiente.Avvia();
+            Ambiente.Chiama(form, "contextMenuStripCOMPUTO_Opening", form, new CancelEventArgs());
+            Ambiente.Chiama(form, "contextMenuStripCERTIFICAZIONE_Opening", form, new CancelEventArgs());
+            Ambiente.Picker("ECM", Voce("A.01"));
+            Ambiente.RispondiMessaggio(DialogResult.OK);
+            CollegaNuove(form);
+
+            Ambiente.Chiama(form, "ApriFileIFC", Ambiente.Modello(), null);
             Seleziona(form, 41);
             Ambiente.Picker("ECM");
             CollegaNuove(form);
@@ -219,6 +231,15 @@ namespace JalvoTra.Tests
             dati.ReadXml(MainForm.globalIFCFullPath + "g");
             Assert.Equal("3*" + Lunghezza, dati.Tables["variabili-IfcWallStandardCase-ef5"].Rows[0]["lunghezza"]);
             Assert.Equal("90", dati.Tables["variabili-IfcWallStandardCase-elx"].Rows[0]["tilt"]);
+
+            // the saved formula, edited with two elements selected, is composed with each one's values
+            Seleziona(form, 41, 43);
+            GridView griglia = Ambiente.Campo<GridView>(form, "gridViewEF5");
+            griglia.FocusedRowHandle = griglia.LocateByValue("CODICETARIFFA", "B.02");
+            CollegaComputoForm dialogo = null;
+            Collega(null, f => dialogo = f);
+            Esegui(form, "gridViewEF5_DoubleClick");
+            Assert.Equal(new[] { "15", "18" }, dialogo.IFCComputoList.Select(c => c.cLunghezza));
             Chiudi(form);
         }
 

@@ -28,6 +28,14 @@ namespace JalvoTra.Tests
             Assert.Contains(viewer.getPropertiesByIFC("41"), p => p.category == "Qto_WallBaseQuantities" && p.values["Length"] == "5");
             Assert.Equal("Piano terra", Routine.getPianoFromCaratteristiche(viewer.getCaratteristicheByIFC("41")));
             Assert.True(File.Exists(Path.ChangeExtension(modello, ".ifcg")));
+
+            // a file that is not an IFC model: a message, and no links file beside it
+            string rotto = Path.Combine(Path.GetDirectoryName(modello), "rotto.ifc");
+            File.WriteAllText(rotto, "non e' un modello IFC\n");
+            Ambiente.RispondiMessaggio(DialogResult.OK);
+            Ambiente.Chiama(form, "ApriFileIFC", rotto, null);
+            Assert.False(File.Exists(Path.ChangeExtension(rotto, ".ifcg")));
+            Assert.Equal(0, Ambiente.Campo<IFCModel>(form, "_model").Model);
             form.Close();
         }
 
@@ -72,6 +80,19 @@ namespace JalvoTra.Tests
             MainForm form = Ambiente.Avvia(Ambiente.Modello());
             IIFCViewer viewer = Ambiente.Campo<IIFCViewer>(form, "_viewer");
             GridView lista = Ambiente.Campo<GridView>(form, "_gridViewProject");
+            TreeView albero = Ambiente.Campo<TreeView>(form, "_treeView");
+
+            // two elements at once, hidden and shown again
+            foreach (bool nascosti in new[] { true, false })
+            {
+                lista.ClearSelection();
+                lista.SelectRow(lista.LocateByValue("instance", "49"));
+                lista.SelectRow(lista.LocateByValue("instance", "51"));
+                Ambiente.Chiama(form, "visualizzaToolStripMenuItem_Click", null, System.EventArgs.Empty);
+                Assert.Equal(nascosti ? new[] { "Finestra 1", "Porta ingresso" } : new string[0], viewer.dataTable.Select("visible = false").Select(r => (string)r["ifcName"]).OrderBy(x => x).ToArray());
+                int immagine = nascosti ? 2 : 0;
+                Assert.Equal(new[] { immagine, immagine }, Tutti(albero.Nodes).Where(n => n.Text.Contains("Finestra 1") || n.Text.Contains("Porta ingresso")).Select(n => n.ImageIndex));
+            }
 
             int gruppo = Enumerable.Range(0, lista.RowCount).Select(lista.GetVisibleRowHandle)
                 .First(h => lista.IsGroupRow(h) && (string)lista.GetGroupRowValue(h) == "IfcWallStandardCase");

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using JalvoTra;
 using Xunit;
 
@@ -17,6 +18,19 @@ namespace JalvoTra.Tests
             string formula = RoutineFormule.componiFormula("$Qto.Length$*$Qto.Height$+1", valori);
             Assert.Equal("3.5*2+1", formula);
             Assert.Equal(8f.ToString(), RoutineFormule.valutaFormula(formula));
+
+            // a number handed as a number, where the decimal separator is a comma
+            CultureInfo cultura = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("it-IT");
+            try
+            {
+                valori[0] = new KeyValuePair<string, object>("$Qto.Length$", 3.5);
+                Assert.Equal("8", RoutineFormule.valutaFormula(RoutineFormule.componiFormula("$Qto.Length$*$Qto.Height$+1", valori)));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = cultura;
+            }
         }
 
         [Fact]
@@ -62,6 +76,10 @@ namespace JalvoTra.Tests
             Assert.Equal("Primo piano", Routine.getPianoFromCaratteristiche(caratteristiche));
             caratteristiche[1].values["ContainedInStructure"] = "IfcBuilding | Edificio";
             Assert.Equal("", Routine.getPianoFromCaratteristiche(caratteristiche));
+            // without the containment, and without the placement either
+            caratteristiche.RemoveAt(1);
+            Assert.Equal("", Routine.getPianoFromCaratteristiche(caratteristiche));
+            Assert.Equal("", Routine.getPianoFromCaratteristiche(new List<IFCProperty>()));
         }
     }
 }

@@ -96,7 +96,8 @@ namespace DevExpress.XtraEditors
                     foreach (object o in properties.Items)
                         Items.Add(o);
                     EndUpdate();
-                    if (selected != null && Items.IndexOf(selected) >= 0)
+                    // Mono keeps the selected index when the text is set off the item: the text wins
+                    if (selected != null && Convert.ToString(selected) == text && Items.IndexOf(selected) >= 0)
                         SelectedIndex = Items.IndexOf(selected);
                     else if (style == ComboBoxStyle.DropDown && Text != text)
                         Text = text;

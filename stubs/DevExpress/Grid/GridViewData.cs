@@ -552,16 +552,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             return IsDataHandle(rowHandle) && innermostOf.Count > rowHandle ? innermostOf[rowHandle].Handle : GridControl.InvalidRowHandle;
         }
 
-        // a group row's value; for a data row, the value of its innermost grouping column
+        // a group row's value; null for any other handle
         public object GetGroupRowValue(int rowHandle)
         {
             Ensure();
             Group g = GroupOf(rowHandle);
-            if (g != null)
-                return g.Value;
-            if (IsDataHandle(rowHandle) && innermostOf.Count > rowHandle)
-                return innermostOf[rowHandle].Value;
-            return null;
+            return g != null ? g.Value : null;
         }
 
         public object GetGroupRowValue(int rowHandle, GridColumn column)
