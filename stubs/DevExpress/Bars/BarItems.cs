@@ -454,7 +454,7 @@ namespace DevExpress.XtraBars
 
 namespace DevExpress.XtraBars.ToolbarForm
 {
-    // namespace imported by MainForm.6.cs
+    // namespace imported by MainForm.Comandi.cs
     public class ToolbarForm : System.Windows.Forms.Form
     {
     }
