@@ -112,8 +112,8 @@ namespace JalvoTra
         public AnteprimaCertificazioneForm()
         {
             InitializeComponent();
-            Settaggi.cJalvoTraSystemPath = (string)Microsoft.Win32.Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\SoltaBex\\JalvoTra", "SystemPath", "");
-            xmlDataSet.ReadXml(Settaggi.cJalvoTraSystemPath + "\\jalvotra_model.xml");
+            Settaggi.cJalvoTraSystemPath = (string)Microsoft.Win32.Registry.GetValue(Settaggi.cIFCkeyName, "SystemPath", "");
+            xmlDataSet.ReadXml(Settaggi.cJalvoTraSystemPath + "\\" + Settaggi.cModelFileName);
             gridControlELX.DataSource = xmlDataSet.Tables["elemento"];
             // Drops the last four characters of the model path, e.g. "C:\p\casa.ifc" becomes
             // "C:\p\casa", so the ".ifcg" file beside it is read.

@@ -33,10 +33,10 @@ namespace JalvoTra
         {
             InitializeComponent();
 
-            var cJalvoTraSystemPath = Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\SoltaBex\JalvoTra", "SystemPath", "");
+            var cJalvoTraSystemPath = Microsoft.Win32.Registry.GetValue(Settaggi.cIFCkeyName, "SystemPath", "");
             Settaggi.cJalvoTraSystemPath = (string)cJalvoTraSystemPath;
 
-            xmlDataSet.ReadXml(Settaggi.cJalvoTraSystemPath + "\\jalvotra_model.xml");
+            xmlDataSet.ReadXml(Settaggi.cJalvoTraSystemPath + "\\" + Settaggi.cModelFileName);
             gridControlEF5.DataSource = xmlDataSet.Tables["computo"];
 
             //CARICO I FILE IFCG nel DATASET XMLDATASET

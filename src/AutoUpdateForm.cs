@@ -28,7 +28,7 @@ namespace JalvoTra
         private void buttonAvanti_Click(object sender, EventArgs e)
         {
             buttonAvanti.Enabled = false;
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Settaggi.cJalvoTraUpdateUrl + "/bin/update.aspx?prodotto=" + 32 + "&versione=1.07" + "&anno=" + '1');
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Settaggi.cJalvoTraUpdateUrl + "/bin/update.aspx?prodotto=" + Settaggi.nCodiceGiuditta + "&versione=" + Settaggi.cVersioneAttuale + "&anno=" + Settaggi.cVersioneAnno);
             HttpWebResponse response;
             try
             {
@@ -47,7 +47,7 @@ namespace JalvoTra
                 cUrl = res[2].ToString();
                 string nuovaVersione = res[1].ToString().Substring(9, res[1].ToString().Length - 9).Trim();
 
-                if (String.Compare(nuovaVersione, "1.07")> 0)
+                if (String.Compare(nuovaVersione, Settaggi.cVersioneAttuale)> 0)
                 {
                     HttpWebRequest req = (HttpWebRequest)HttpWebRequest.Create(cUrl);
                     req.Method = "HEAD";

@@ -211,24 +211,24 @@ namespace JalvoTra
 
             // Recent-formula histories are loaded only when their file exists; buttonOk_Click and
             // the navigator's Next button write them back.
-            if (System.IO.File.Exists(Settaggi.cJalvoTraDataPath + "\\mru_parti.xml"))
-            { mruEditPartiUguali.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\mru_parti.xml") ; }
-            if (System.IO.File.Exists(Settaggi.cJalvoTraDataPath + "\\mru_lung.xml"))
-            { mruEditLunghezza.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\mru_lung.xml") ; }
-            if (System.IO.File.Exists(Settaggi.cJalvoTraDataPath + "\\mru_larg.xml"))
-            { mruEditLarghezza.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\mru_larg.xml") ; }
-            if (System.IO.File.Exists(Settaggi.cJalvoTraDataPath + "\\mru_alt.xml"))
-            { mruEditHPeso.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\mru_alt.xml") ; }
-            if (System.IO.File.Exists(Settaggi.cJalvoTraDataPath + "\\mru_desc.xml"))
-            { mruEditDescrizione.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\mru_desc.xml") ; }
-            if (System.IO.File.Exists(Settaggi.cJalvoTraDataPath + "\\mru_dim_elx.xml"))
-            { mruEditDimensione.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\mru_dim_elx.xml") ; }
-            if (System.IO.File.Exists(Settaggi.cJalvoTraDataPath + "\\mru_alt_elx.xml"))
-            { mruEditAltezza.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\mru_alt_elx.xml") ; }
-            if (System.IO.File.Exists(Settaggi.cJalvoTraDataPath + "\\mru_tilt_elx.xml"))
-            { mruEditTilt.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\mru_tilt_elx.xml") ; }
-            if (System.IO.File.Exists(Settaggi.cJalvoTraDataPath + "\\mru_ori_elx.xml"))
-            { mruEditOrientamento.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\mru_ori_elx.xml") ; }
+            if (System.IO.File.Exists(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUPartiUguali))
+            { mruEditPartiUguali.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUPartiUguali) ; }
+            if (System.IO.File.Exists(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRULunghezza))
+            { mruEditLunghezza.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRULunghezza) ; }
+            if (System.IO.File.Exists(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRULarghezza))
+            { mruEditLarghezza.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRULarghezza) ; }
+            if (System.IO.File.Exists(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUHPeso))
+            { mruEditHPeso.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUHPeso) ; }
+            if (System.IO.File.Exists(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUDescrizione))
+            { mruEditDescrizione.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUDescrizione) ; }
+            if (System.IO.File.Exists(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUDimensione))
+            { mruEditDimensione.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUDimensione) ; }
+            if (System.IO.File.Exists(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUAltezza))
+            { mruEditAltezza.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUAltezza) ; }
+            if (System.IO.File.Exists(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUTilt))
+            { mruEditTilt.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUTilt) ; }
+            if (System.IO.File.Exists(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUOrientamento))
+            { mruEditOrientamento.Properties.LoadItemsFromXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUOrientamento) ; }
 
             // popolaCampi runs before the tree is built because it allocates listKeyValues, which
             // the double-click handler and the formula checks index into.
@@ -700,11 +700,11 @@ namespace JalvoTra
                     // EndEdit pushes values still held in the bound editors into the current entry
                     // before the entries are read below.
                     dataNavigator1.Buttons.DoClick(dataNavigator1.Buttons.EndEdit);
-                    mruEditDescrizione.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\mru_desc.xml");
-                    mruEditPartiUguali.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\mru_parti.xml");
-                    mruEditLunghezza.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\mru_lung.xml");
-                    mruEditLarghezza.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\mru_larg.xml");
-                    mruEditHPeso.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\mru_alt.xml");
+                    mruEditDescrizione.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUDescrizione);
+                    mruEditPartiUguali.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUPartiUguali);
+                    mruEditLunghezza.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRULunghezza);
+                    mruEditLarghezza.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRULarghezza);
+                    mruEditHPeso.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUHPeso);
 
                     // tuttook stays false if the loops never run, for example with no selected
                     // elements, and the dialog then stays open.
@@ -791,10 +791,10 @@ namespace JalvoTra
                 if (dataNavigator1.Position == listVociELX.Count - 1)
                 {
                     dataNavigator1.Buttons.DoClick(dataNavigator1.Buttons.EndEdit);
-                    mruEditDimensione.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\mru_dim_elx.xml");
-                    mruEditAltezza.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\mru_alt_elx.xml");
-                    mruEditTilt.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\mru_tilt_elx.xml");
-                    mruEditOrientamento.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\mru_ori_elx.xml");
+                    mruEditDimensione.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUDimensione);
+                    mruEditAltezza.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUAltezza);
+                    mruEditTilt.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUTilt);
+                    mruEditOrientamento.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUOrientamento);
                     bool tuttook = false;
 
                     List<IFCCertificazione> listaTempELX = new List<IFCCertificazione>();
@@ -1001,16 +1001,16 @@ namespace JalvoTra
         {
             if (e.Button.ButtonType == NavigatorButtonType.Next)
             {
-                mruEditDescrizione.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\mru_desc.xml");
-                mruEditPartiUguali.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\mru_parti.xml");
-                mruEditLunghezza.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\mru_lung.xml");
-                mruEditLarghezza.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\mru_larg.xml");
-                mruEditHPeso.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\mru_alt.xml");
+                mruEditDescrizione.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUDescrizione);
+                mruEditPartiUguali.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUPartiUguali);
+                mruEditLunghezza.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRULunghezza);
+                mruEditLarghezza.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRULarghezza);
+                mruEditHPeso.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUHPeso);
 
-                mruEditDimensione.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\mru_dim_elx.xml");
-                mruEditAltezza.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\mru_alt_elx.xml");
-                mruEditTilt.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\mru_tilt_elx.xml");
-                mruEditOrientamento.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\mru_ori_elx.xml");
+                mruEditDimensione.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUDimensione);
+                mruEditAltezza.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUAltezza);
+                mruEditTilt.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUTilt);
+                mruEditOrientamento.Properties.SaveItemsToXml(Settaggi.cJalvoTraDataPath + "\\" + Settaggi.cMRUOrientamento);
             }
         }
 
@@ -1171,11 +1171,11 @@ namespace JalvoTra
         {
             // Salva le variabili di default nelle impostazioni generali
             DataSet ds = new DataSet();
-            ds.ReadXml(Settaggi.cJalvoTraSystemPath + "\\impostazioni.xml");
+            ds.ReadXml(Settaggi.cJalvoTraSystemPath + "\\" + Settaggi.cImpostazioniFileName);
 
             ScriviVariabili(ds);
 
-            ds.WriteXml(Settaggi.cJalvoTraSystemPath + "\\impostazioni.xml");
+            ds.WriteXml(Settaggi.cJalvoTraSystemPath + "\\" + Settaggi.cImpostazioniFileName);
             MessageBox.Show("Variabili di default salvate nelle impostazioni generali correttamente");
         }
 

@@ -49,7 +49,7 @@ namespace JalvoTra
             if (_pratica)
                 xmlDataSet.WriteXml(MainForm.globalIFCFullPath + "g");
             else
-                xmlDataSet.WriteXml(Settaggi.cJalvoTraSystemPath + "\\impostazioni.xml");
+                xmlDataSet.WriteXml(Settaggi.cJalvoTraSystemPath + "\\" + Settaggi.cImpostazioniFileName);
 
             ds = xmlDataSet;
 
@@ -61,7 +61,7 @@ namespace JalvoTra
             if (_pratica)
                 xmlDataSet.ReadXml(MainForm.globalIFCFullPath + "g", XmlReadMode.InferSchema);
             else
-                xmlDataSet.ReadXml(Settaggi.cJalvoTraSystemPath + "\\impostazioni.xml", XmlReadMode.InferSchema);
+                xmlDataSet.ReadXml(Settaggi.cJalvoTraSystemPath + "\\" + Settaggi.cImpostazioniFileName, XmlReadMode.InferSchema);
 
             // Captures the shortest text between two hyphens, so a table named variabili-A-ef5
             // yields A.

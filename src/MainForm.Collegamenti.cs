@@ -111,7 +111,7 @@ namespace JalvoTra
                             fCancella();
                             NativeMethods.FreeLibrary(pDll);
                             if (isToBeDeleted())
-                                DeleteTemp((string)Registry.CurrentUser.OpenSubKey(@"SOFTWARE\SoltaBex\Euclide 2011").GetValue("LastIFCTempPath", "").ToString());
+                                DeleteTemp((string)Registry.CurrentUser.OpenSubKey(Settaggi.cEuclidesubkey).GetValue(Settaggi.cLastIFCTempPath, "").ToString());
                         }
 
                         if (!pDllCOMPUTO.Equals(IntPtr.Zero))
@@ -122,7 +122,7 @@ namespace JalvoTra
                             fCancella();
                             NativeMethods.FreeLibrary(pDllCOMPUTO);
                             if (isToBeDeleted())
-                                DeleteTemp((string)Registry.CurrentUser.OpenSubKey(@"SOFTWARE\SoltaBex\Euclide 2011").GetValue("LastIFCTempPath", "").ToString());
+                                DeleteTemp((string)Registry.CurrentUser.OpenSubKey(Settaggi.cEuclidesubkey).GetValue(Settaggi.cLastIFCTempPath, "").ToString());
                         }
                     }
                     else if (result == System.Windows.Forms.DialogResult.Cancel)
@@ -149,7 +149,7 @@ namespace JalvoTra
                         }
                         NativeMethods.FreeLibrary(pDllCOMPUTO);
                         if (isToBeDeleted())
-                            DeleteTemp((string)Registry.CurrentUser.OpenSubKey(@"SOFTWARE\SoltaBex\Euclide 2011").GetValue("LastIFCTempPath", "").ToString());
+                            DeleteTemp((string)Registry.CurrentUser.OpenSubKey(Settaggi.cEuclidesubkey).GetValue(Settaggi.cLastIFCTempPath, "").ToString());
                     }
                 }
                 else
@@ -172,7 +172,7 @@ namespace JalvoTra
                         NativeMethods.FreeLibrary(pDllCOMPUTO);
                     }
                     if (isToBeDeleted())
-                        DeleteTemp((string)Registry.CurrentUser.OpenSubKey(@"SOFTWARE\SoltaBex\Euclide 2011").GetValue("LastIFCTempPath", "").ToString());
+                        DeleteTemp((string)Registry.CurrentUser.OpenSubKey(Settaggi.cEuclidesubkey).GetValue(Settaggi.cLastIFCTempPath, "").ToString());
                 }
             }
         }
@@ -555,20 +555,20 @@ namespace JalvoTra
 
         private void LeggiChiaviRegistro()
         {
-            Settaggi.cEuclideBinPath = (string)Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\SoltaBex\Euclide 2011", "BinPath", "");
+            Settaggi.cEuclideBinPath = (string)Registry.GetValue(Settaggi.cEuclidekeyName, "BinPath", "");
             if (!Directory.Exists(Settaggi.cEuclideBinPath))
                 Settaggi.cEuclideBinPath = null;
 
-            Settaggi.cELXBinPath = (string)Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\SoltaBex\EuclideCertificazione", "BinPath", "");
+            Settaggi.cELXBinPath = (string)Registry.GetValue(Settaggi.cELXkeyName, "BinPath", "");
             if (!Directory.Exists(Settaggi.cELXBinPath))
                 Settaggi.cELXBinPath = null;
 
 
-            Settaggi.cJalvoTraDataPath = (string)Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\SoltaBex\JalvoTra", "DataPath", "");
-            Settaggi.cJalvoTraSystemPath = (string)Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\SoltaBex\JalvoTra", "SystemPath", "");
-            Settaggi.cJalvoTraBinPath = (string)Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\SoltaBex\JalvoTra", "BinPath", "");
-            Settaggi.cJalvoTraUpdateUrl = (string)Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\SoltaBex\JalvoTra", "UpdateUrl", null) ?? "https://updates.example";
-            Settaggi.cJalvoTraFaqUrl = (string)Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\SoltaBex\JalvoTra", "FaqUrl", null) ?? "https://www.faqportal.example";
+            Settaggi.cJalvoTraDataPath = (string)Registry.GetValue(Settaggi.cIFCkeyName, "DataPath", "");
+            Settaggi.cJalvoTraSystemPath = (string)Registry.GetValue(Settaggi.cIFCkeyName, "SystemPath", "");
+            Settaggi.cJalvoTraBinPath = (string)Registry.GetValue(Settaggi.cIFCkeyName, "BinPath", "");
+            Settaggi.cJalvoTraUpdateUrl = (string)Registry.GetValue(Settaggi.cIFCkeyName, "UpdateUrl", null) ?? "https://updates.example";
+            Settaggi.cJalvoTraFaqUrl = (string)Registry.GetValue(Settaggi.cIFCkeyName, "FaqUrl", null) ?? "https://www.faqportal.example";
         }
 
 

@@ -312,14 +312,14 @@ namespace JalvoTra
             if (Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Geo Network\Euclide 2011") != null)
             {
                 //l'IFC corrente
-                string IFCFile = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Geo Network\Euclide 2011").GetValue("LastIFCDoc", "").ToString();
+                string IFCFile = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Geo Network\Euclide 2011").GetValue(Settaggi.cLastIFCDoc, "").ToString();
                 IFCFile = Path.GetFileName(IFCFile);
                 if (IFCFile != null)
                 {
                     if (!IFCFile.Equals(""))
                     {
                         //c'è il file nel folder di JalvoTra?
-                        if (File.Exists(Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Geo Network\Euclide 2011").GetValue("LastIFCTempPath", "").ToString() + "\\" + IFCFile))
+                        if (File.Exists(Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Geo Network\Euclide 2011").GetValue(Settaggi.cLastIFCTempPath, "").ToString() + "\\" + IFCFile))
                         {
                             //è il file che cercavo! Posso cancellare il folder!
                             return true;

@@ -66,7 +66,7 @@ namespace JalvoTra
         {
             if (barStaticItemCaricamento.Visibility == BarItemVisibility.Always)
             {
-                HttpWebRequest sendrequest = (HttpWebRequest)WebRequest.Create(Settaggi.cJalvoTraFaqUrl + "/faq.aspx?id=" + 32.ToString());
+                HttpWebRequest sendrequest = (HttpWebRequest)WebRequest.Create(Settaggi.cJalvoTraFaqUrl + "/faq.aspx?id=" + Settaggi.nCodiceGiuditta.ToString());
                 HttpWebResponse myResponse;
                 try
                 {

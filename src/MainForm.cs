@@ -358,11 +358,11 @@ namespace JalvoTra
                 this._renderer.Viewer = _viewer;
 				this.LeggiChiaviRegistro();
 
-                xmlDataSet.ReadXml(Settaggi.cJalvoTraSystemPath + "\\jalvotra_model.xml");
+                xmlDataSet.ReadXml(Settaggi.cJalvoTraSystemPath + "\\" + Settaggi.cModelFileName);
 
                 gridControlELX.DataSource = xmlDataSet.Tables["elemento"];
 
-                xmlDataSetEF5.ReadXml(Settaggi.cJalvoTraSystemPath + "\\jalvotra_model.xml");
+                xmlDataSetEF5.ReadXml(Settaggi.cJalvoTraSystemPath + "\\" + Settaggi.cModelFileName);
 
                 gridControlEF5.DataSource = xmlDataSet.Tables["computo"];
                 panelColor = SharpDX.Color.White;

@@ -9,7 +9,7 @@ namespace JalvoTra
         {
             DataSet ds = new DataSet();
 
-            ds.ReadXml(JalvoTra.Settaggi.cJalvoTraSystemPath + "\\impostazioni.xml");
+            ds.ReadXml(JalvoTra.Settaggi.cJalvoTraSystemPath + "\\" + Settaggi.cImpostazioniFileName);
 
             foreach (DataTable dt in ds.Tables)
             {
