@@ -117,8 +117,8 @@ namespace JalvoTra
             gridControlELX.DataSource = xmlDataSet.Tables["elemento"];
             // Drops the last four characters of the model path, e.g. "C:\p\casa.ifc" becomes
             // "C:\p\casa", so the ".ifcg" file beside it is read.
-            string text = MainForm.globalIFCFullPath.Substring(0, MainForm.globalIFCFullPath.Length - 4);
-            xmlDataSet.ReadXml(text + ".ifcg", XmlReadMode.InferSchema);
+            string fullPath = MainForm.globalIFCFullPath.Substring(0, MainForm.globalIFCFullPath.Length - 4);
+            xmlDataSet.ReadXml(fullPath + ".ifcg", XmlReadMode.InferSchema);
             // The grid was bound before the second read, so it is refreshed to show the merged
             // rows.
             gridControlELX.RefreshDataSource();

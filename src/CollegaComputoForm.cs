@@ -335,10 +335,9 @@ namespace JalvoTra
                             var category = node.ParentNode.GetValue(0).ToString();
                             var key = node.GetValue(0).ToString();
 
-                            var prova = (_listIFC[index].Find(x => x.category == category) ?? _listCaratteristicheIFC[index].Find(x => x.category == category)).values.First(x => x.Key == key);
-                            string mm = prova.Value;
+                            var coppia = (_listIFC[index].Find(x => x.category == category) ?? _listCaratteristicheIFC[index].Find(x => x.category == category)).values.First(x => x.Key == key);
 
-                            listKeyValues[index].Add(new KeyValuePair<string, object>("$" + category + "." + key + "$", mm));
+                            listKeyValues[index].Add(new KeyValuePair<string, object>("$" + category + "." + key + "$", coppia.Value));
                         }
                         index++;
                     }
@@ -410,56 +409,56 @@ namespace JalvoTra
                 // (B, d2).
                 for (int i = 0; i < cRighecCodiceVoce.Length; i++)
                 {
-                    IFCComputo var = new IFCComputo();
-                    var.cPathListino = cRighecPathListino[i];
-                    var.cCodiceVoce = cRighecCodiceVoce[i];
-                    var.cDescrizione = cRighecDescrizione[i];
-                    var.cDescrizioneBreve = cRighecDescrizioneBreve[i];
-                    var.cUnita = cRighecUnita[i];
-                    var.cPrezzo = cRighecPrezzo[i];
-                    var.cFasciaPrezzo = cRighecFasciaPrezzo[i];
-                    var.cPercInc = cRighecPercInc[i];
-                    var.cPercSic = cRighecPercSic[i];
-                    var.cTipoRisorsa = cRighecTipoRisorsa[i];
-                    var.cOnereSic = cRighecOnereSic[i];
-                    var.cCatDPR34 = cRighecCatDPR34[i];
-                    var.cVoceFerro = cRighecVoceFerro[i];
-                    var.cNonSoggettoARibasso = cRighecNonSoggettoARibasso[i];
-                    var.cEsplodiAnalisi = cRighecEsplodiAnalisi[i];
-                    var.cDescrizioneMisurazione = cRighecDescrizioneMisurazione[i];
+                    IFCComputo voce = new IFCComputo();
+                    voce.cPathListino = cRighecPathListino[i];
+                    voce.cCodiceVoce = cRighecCodiceVoce[i];
+                    voce.cDescrizione = cRighecDescrizione[i];
+                    voce.cDescrizioneBreve = cRighecDescrizioneBreve[i];
+                    voce.cUnita = cRighecUnita[i];
+                    voce.cPrezzo = cRighecPrezzo[i];
+                    voce.cFasciaPrezzo = cRighecFasciaPrezzo[i];
+                    voce.cPercInc = cRighecPercInc[i];
+                    voce.cPercSic = cRighecPercSic[i];
+                    voce.cTipoRisorsa = cRighecTipoRisorsa[i];
+                    voce.cOnereSic = cRighecOnereSic[i];
+                    voce.cCatDPR34 = cRighecCatDPR34[i];
+                    voce.cVoceFerro = cRighecVoceFerro[i];
+                    voce.cNonSoggettoARibasso = cRighecNonSoggettoARibasso[i];
+                    voce.cEsplodiAnalisi = cRighecEsplodiAnalisi[i];
+                    voce.cDescrizioneMisurazione = cRighecDescrizioneMisurazione[i];
 
                     // The formula fields are not split, so every entry starts with the same
                     // formulas from the source.
-                    var.cFBIMDescrizioneMisurazione = _ifcComputo.cFBIMDescrizioneMisurazione;
-                    var.cFBIMLunghezza = _ifcComputo.cFBIMLunghezza;
-                    var.cFBIMLarghezza = _ifcComputo.cFBIMLarghezza;
-                    var.cFBIMPartiUguali = _ifcComputo.cFBIMPartiUguali;
-                    var.cFBIMAltezza = _ifcComputo.cFBIMAltezza;
+                    voce.cFBIMDescrizioneMisurazione = _ifcComputo.cFBIMDescrizioneMisurazione;
+                    voce.cFBIMLunghezza = _ifcComputo.cFBIMLunghezza;
+                    voce.cFBIMLarghezza = _ifcComputo.cFBIMLarghezza;
+                    voce.cFBIMPartiUguali = _ifcComputo.cFBIMPartiUguali;
+                    voce.cFBIMAltezza = _ifcComputo.cFBIMAltezza;
 
-                    if (var.cFBIMDescrizioneMisurazione != null && !var.cFBIMDescrizioneMisurazione.Equals(""))
+                    if (voce.cFBIMDescrizioneMisurazione != null && !voce.cFBIMDescrizioneMisurazione.Equals(""))
                     {
                         for (int k = 0; k < ifcItemSelezionatiList.Count; k++)
-                            addKeyValue(var.cFBIMDescrizioneMisurazione, k);
+                            addKeyValue(voce.cFBIMDescrizioneMisurazione, k);
                     }
-                    if (var.cFBIMLunghezza != null && !var.cFBIMLunghezza.Equals(""))
+                    if (voce.cFBIMLunghezza != null && !voce.cFBIMLunghezza.Equals(""))
                     {
                         for (int k = 0; k < ifcItemSelezionatiList.Count; k++)
-                            addKeyValue(var.cFBIMLunghezza, k);
+                            addKeyValue(voce.cFBIMLunghezza, k);
                     }
-                    if (var.cFBIMLarghezza != null && !var.cFBIMLarghezza.Equals(""))
+                    if (voce.cFBIMLarghezza != null && !voce.cFBIMLarghezza.Equals(""))
                     {
                         for (int k = 0; k < ifcItemSelezionatiList.Count; k++)
-                            addKeyValue(var.cFBIMLarghezza, k);
+                            addKeyValue(voce.cFBIMLarghezza, k);
                     }
-                    if (var.cFBIMPartiUguali != null && !var.cFBIMPartiUguali.Equals(""))
+                    if (voce.cFBIMPartiUguali != null && !voce.cFBIMPartiUguali.Equals(""))
                     {
                         for (int k = 0; k < ifcItemSelezionatiList.Count; k++)
-                            addKeyValue(var.cFBIMPartiUguali, k);
+                            addKeyValue(voce.cFBIMPartiUguali, k);
                     }
-                    if (var.cFBIMAltezza != null && !var.cFBIMAltezza.Equals(""))
+                    if (voce.cFBIMAltezza != null && !voce.cFBIMAltezza.Equals(""))
                     {
                         for (int k = 0; k < ifcItemSelezionatiList.Count; k++)
-                            addKeyValue(var.cFBIMAltezza, k);
+                            addKeyValue(voce.cFBIMAltezza, k);
                     }
 
                     // Saved defaults apply only when lEdit is false. They come from the first row
@@ -482,40 +481,40 @@ namespace JalvoTra
                             // Setting the editor text and calling prelevaValoreMru registers the
                             // default's tokens for every element and revalidates it as if the user
                             // had picked it.
-                            if (String.IsNullOrEmpty(var.cFBIMDescrizioneMisurazione))
+                            if (String.IsNullOrEmpty(voce.cFBIMDescrizioneMisurazione))
                             {
-                                var.cFBIMDescrizioneMisurazione = dedescr;
+                                voce.cFBIMDescrizioneMisurazione = dedescr;
                                 mruEditDescrizione.Text = dedescr;
                                 prelevaValoreMru(mruEditDescrizione, new EventArgs());
                             }
-                            if (String.IsNullOrEmpty(var.cFBIMLunghezza))
+                            if (String.IsNullOrEmpty(voce.cFBIMLunghezza))
                             {
-                                var.cFBIMLunghezza = delunghezza;
+                                voce.cFBIMLunghezza = delunghezza;
                                 mruEditLunghezza.Text = delunghezza;
                                 prelevaValoreMru(mruEditLunghezza, new EventArgs());
                             }
-                            if (String.IsNullOrEmpty(var.cFBIMLarghezza))
+                            if (String.IsNullOrEmpty(voce.cFBIMLarghezza))
                             {
-                                var.cFBIMLarghezza = delarghezza;
+                                voce.cFBIMLarghezza = delarghezza;
                                 mruEditLarghezza.Text = delarghezza;
                                 prelevaValoreMru(mruEditLarghezza, new EventArgs());
                             }
-                            if (String.IsNullOrEmpty(var.cFBIMPartiUguali))
+                            if (String.IsNullOrEmpty(voce.cFBIMPartiUguali))
                             {
-                                var.cFBIMPartiUguali = departi;
+                                voce.cFBIMPartiUguali = departi;
                                 mruEditPartiUguali.Text = departi;
                                 prelevaValoreMru(mruEditPartiUguali, new EventArgs());
                             }
-                            if (String.IsNullOrEmpty(var.cFBIMAltezza))
+                            if (String.IsNullOrEmpty(voce.cFBIMAltezza))
                             {
-                                var.cFBIMAltezza = dehpeso;
+                                voce.cFBIMAltezza = dehpeso;
                                 mruEditHPeso.Text = dehpeso;
                                 prelevaValoreMru(mruEditHPeso, new EventArgs());
                             }
                         }
                     }
 
-                    listVoci.Add(var);
+                    listVoci.Add(voce);
                 };
 
                 // Si impostano i DataBindings sui vari controlli della Form affinchè vadano a leggere sulle variabili che stanno all'interno della classe IFCComputo.
@@ -577,42 +576,42 @@ namespace JalvoTra
                 listVociELX = new BindingList<IFCCertificazione>();
                 for (int i = 0; i < cRigheFullFileNameELX.Length; i++)
                 {
-                    IFCCertificazione var = new IFCCertificazione();
-                    var.cTipoArchivio = cRigheTipoArchivioELX[i];
-                    var.cFullFileName = cRigheFullFileNameELX[i];
-                    var.cTipoElemento = cRigheTipoElementoELX[i];
-                    var.cIDUnicoElemento = cRigheIDUnicoElementoELX[i];
-                    var.cValore = cRigheValoreELX[i];
-                    var.cTipoValore = cRigheTipoValoreELX[i];
-                    var.cUM = cRigheUMELX[i];
-                    var.cDescrizione = cRigheDescrizioneELX[i];
+                    IFCCertificazione voce = new IFCCertificazione();
+                    voce.cTipoArchivio = cRigheTipoArchivioELX[i];
+                    voce.cFullFileName = cRigheFullFileNameELX[i];
+                    voce.cTipoElemento = cRigheTipoElementoELX[i];
+                    voce.cIDUnicoElemento = cRigheIDUnicoElementoELX[i];
+                    voce.cValore = cRigheValoreELX[i];
+                    voce.cTipoValore = cRigheTipoValoreELX[i];
+                    voce.cUM = cRigheUMELX[i];
+                    voce.cDescrizione = cRigheDescrizioneELX[i];
 
                     // The shared formula fields and cPiano are copied unchanged to every entry.
-                    var.cFBIMDimensione = _ifcCertificazione.cFBIMDimensione;
-                    var.cFBIMAltezza = _ifcCertificazione.cFBIMAltezza;
-                    var.cFBIMTilt = _ifcCertificazione.cFBIMTilt;
-                    var.cFBIMOrientamento = _ifcCertificazione.cFBIMOrientamento;
-                    var.cPiano = _ifcCertificazione.cPiano;
+                    voce.cFBIMDimensione = _ifcCertificazione.cFBIMDimensione;
+                    voce.cFBIMAltezza = _ifcCertificazione.cFBIMAltezza;
+                    voce.cFBIMTilt = _ifcCertificazione.cFBIMTilt;
+                    voce.cFBIMOrientamento = _ifcCertificazione.cFBIMOrientamento;
+                    voce.cPiano = _ifcCertificazione.cPiano;
 
-                    if (var.cFBIMDimensione != null && !var.cFBIMDimensione.Equals(""))
+                    if (voce.cFBIMDimensione != null && !voce.cFBIMDimensione.Equals(""))
                     {
                         for (int k = 0; k < ifcItemSelezionatiList.Count; k++)
-                            addKeyValue(var.cFBIMDimensione, k);
+                            addKeyValue(voce.cFBIMDimensione, k);
                     }
-                    if (var.cFBIMAltezza != null && !var.cFBIMAltezza.Equals(""))
+                    if (voce.cFBIMAltezza != null && !voce.cFBIMAltezza.Equals(""))
                     {
                         for (int k = 0; k < ifcItemSelezionatiList.Count; k++)
-                            addKeyValue(var.cFBIMAltezza, k);
+                            addKeyValue(voce.cFBIMAltezza, k);
                     }
-                    if (var.cFBIMTilt != null && !var.cFBIMTilt.Equals(""))
+                    if (voce.cFBIMTilt != null && !voce.cFBIMTilt.Equals(""))
                     {
                         for (int k = 0; k < ifcItemSelezionatiList.Count; k++)
-                            addKeyValue(var.cFBIMTilt, k);
+                            addKeyValue(voce.cFBIMTilt, k);
                     }
-                    if (var.cFBIMOrientamento != null && !var.cFBIMOrientamento.Equals(""))
+                    if (voce.cFBIMOrientamento != null && !voce.cFBIMOrientamento.Equals(""))
                     {
                         for (int k = 0; k < ifcItemSelezionatiList.Count; k++)
-                            addKeyValue(var.cFBIMOrientamento, k);
+                            addKeyValue(voce.cFBIMOrientamento, k);
                     }
 
                     // As in the price-list branch, defaults come from the "-elx" table for the
@@ -629,28 +628,28 @@ namespace JalvoTra
                             string dealt = ds.Tables["variabili-" + stipo + "-elx"].Rows[0]["altezza"].ToString();
                             string detilt = ds.Tables["variabili-" + stipo + "-elx"].Rows[0]["tilt"].ToString();
 
-                            if (String.IsNullOrEmpty(var.cFBIMDimensione))
+                            if (String.IsNullOrEmpty(voce.cFBIMDimensione))
                             {
-                                var.cFBIMDimensione = dedim;
+                                voce.cFBIMDimensione = dedim;
                                 mruEditDimensione.Text = dedim;
                                 prelevaValoreMru(mruEditDimensione, new EventArgs());
                             }
-                            if (String.IsNullOrEmpty(var.cFBIMAltezza))
+                            if (String.IsNullOrEmpty(voce.cFBIMAltezza))
                             {
-                                var.cFBIMAltezza = dealt;
+                                voce.cFBIMAltezza = dealt;
                                 mruEditAltezza.Text = dealt;
                                 prelevaValoreMru(mruEditAltezza, new EventArgs());
                             }
-                            if (String.IsNullOrEmpty(var.cFBIMTilt))
+                            if (String.IsNullOrEmpty(voce.cFBIMTilt))
                             {
-                                var.cFBIMTilt = detilt;
+                                voce.cFBIMTilt = detilt;
                                 mruEditTilt.Text = detilt;
                                 prelevaValoreMru(mruEditTilt, new EventArgs());
                             }
                         }
                     }
 
-                    listVociELX.Add(var);
+                    listVociELX.Add(voce);
                 };
 
                 // Si impostano i DataBindings sui vari controlli della Form affinchè vadano a leggere sulle variabili che stanno all'interno della classe IFCCertificazione.
@@ -710,7 +709,7 @@ namespace JalvoTra
                     // elements, and the dialog then stays open.
                     bool tuttook = false;
                     List<IFCComputo> listaTemp = new List<IFCComputo>();
-                    foreach (IFCComputo ll in listVoci)
+                    foreach (IFCComputo voce in listVoci)
                     {
                         int index = 0;
                         foreach (IFCItem ifctem in ifcItemSelezionatiList)
@@ -719,19 +718,19 @@ namespace JalvoTra
                             // Copies every public property by name through reflection, so the copy
                             // starts as a full clone of the entry; this needs every such property
                             // to be writable on the target.
-                            foreach (System.Reflection.PropertyInfo a in ll.GetType().GetProperties())
+                            foreach (System.Reflection.PropertyInfo prop in voce.GetType().GetProperties())
                             {
-                                temp.GetType().GetProperty(a.Name).SetValue(temp, a.GetValue(ll, null), null);
+                                temp.GetType().GetProperty(prop.Name).SetValue(temp, prop.GetValue(voce, null), null);
                             }
 
                             // componiFormula receives this element's token list,
                             // listKeyValues[index], so one formula typed by the user yields a
                             // separate composed formula for each element.
-                            temp.cFDescrizioneMisurazione = RoutineFormule.componiFormula(ll.cFBIMDescrizioneMisurazione, listKeyValues[index]);
-                            temp.cFLarghezza = RoutineFormule.componiFormula(ll.cFBIMLarghezza, listKeyValues[index]);
-                            temp.cFLunghezza = RoutineFormule.componiFormula(ll.cFBIMLunghezza, listKeyValues[index]);
-                            temp.cFAltezza = RoutineFormule.componiFormula(ll.cFBIMAltezza, listKeyValues[index]);
-                            temp.cFPartiUguali = RoutineFormule.componiFormula(ll.cFBIMPartiUguali, listKeyValues[index]);
+                            temp.cFDescrizioneMisurazione = RoutineFormule.componiFormula(voce.cFBIMDescrizioneMisurazione, listKeyValues[index]);
+                            temp.cFLarghezza = RoutineFormule.componiFormula(voce.cFBIMLarghezza, listKeyValues[index]);
+                            temp.cFLunghezza = RoutineFormule.componiFormula(voce.cFBIMLunghezza, listKeyValues[index]);
+                            temp.cFAltezza = RoutineFormule.componiFormula(voce.cFBIMAltezza, listKeyValues[index]);
+                            temp.cFPartiUguali = RoutineFormule.componiFormula(voce.cFBIMPartiUguali, listKeyValues[index]);
 
                             // The description is kept as composed text and is not passed to
                             // valutaFormula; the four measures are evaluated.
@@ -747,20 +746,20 @@ namespace JalvoTra
 
                             // The raw formulas with their tokens are stored next to the composed
                             // cF values and the evaluated values.
-                            temp.cFBIMDescrizioneMisurazione = ll.cFBIMDescrizioneMisurazione;
-                            temp.cFBIMPartiUguali = ll.cFBIMPartiUguali;
-                            temp.cFBIMLarghezza = ll.cFBIMLarghezza;
-                            temp.cFBIMLunghezza = ll.cFBIMLunghezza;
-                            temp.cFBIMAltezza = ll.cFBIMAltezza;
+                            temp.cFBIMDescrizioneMisurazione = voce.cFBIMDescrizioneMisurazione;
+                            temp.cFBIMPartiUguali = voce.cFBIMPartiUguali;
+                            temp.cFBIMLarghezza = voce.cFBIMLarghezza;
+                            temp.cFBIMLunghezza = voce.cFBIMLunghezza;
+                            temp.cFBIMAltezza = voce.cFBIMAltezza;
 
                             // The element's tree-node text must contain "(GlobalId: ", 11
                             // characters long, followed by the 22-character IFC GlobalId. For
                             // example, in "Wall (GlobalId: 0123456789abcdefghijkl)", IndexOf gives
                             // 5, so the 22 characters starting at 16 are taken.
-                            string qq = ((TreeIFCitemView)ifctem.ifcTreeView).Node.Text;
-                            int stringastart = qq.IndexOf("(GlobalId: ");
-                            qq = qq.Substring(stringastart + 11, 22);
-                            temp.cOggetto = qq;
+                            string cGlobalId = ((TreeIFCitemView)ifctem.ifcTreeView).Node.Text;
+                            int posizione = cGlobalId.IndexOf("(GlobalId: ");
+                            cGlobalId = cGlobalId.Substring(posizione + 11, 22);
+                            temp.cOggetto = cGlobalId;
                             // Each result takes the type of its own element, not the first
                             // element's type used for defaults.
                             temp.cTipoElemento = ifctem.ifcType;
@@ -798,24 +797,24 @@ namespace JalvoTra
                     bool tuttook = false;
 
                     List<IFCCertificazione> listaTempELX = new List<IFCCertificazione>();
-                    foreach (IFCCertificazione ll in listVociELX)
+                    foreach (IFCCertificazione voce in listVociELX)
                     {
                         int index = 0;
                         foreach (IFCItem ifctem in ifcItemSelezionatiList)
                         {
                             IFCCertificazione temp = new IFCCertificazione();
-                            foreach (System.Reflection.PropertyInfo a in ll.GetType().GetProperties())
+                            foreach (System.Reflection.PropertyInfo prop in voce.GetType().GetProperties())
                             {
-                                temp.GetType().GetProperty(a.Name).SetValue(temp, a.GetValue(ll, null), null);
+                                temp.GetType().GetProperty(prop.Name).SetValue(temp, prop.GetValue(voce, null), null);
                             }
 
                             // Each formula is composed with this element's token list. Orientation
                             // then keeps the composed text, while the measures go through
                             // valutaFormula.
-                            temp.cFDimensione = RoutineFormule.componiFormula(ll.cFBIMDimensione, listKeyValues[index]);
-                            temp.cFAltezza = RoutineFormule.componiFormula(ll.cFBIMAltezza, listKeyValues[index]);
-                            temp.cFTilt = RoutineFormule.componiFormula(ll.cFBIMTilt, listKeyValues[index]);
-                            temp.cFOrientamento = RoutineFormule.componiFormula(ll.cFBIMOrientamento, listKeyValues[index]);
+                            temp.cFDimensione = RoutineFormule.componiFormula(voce.cFBIMDimensione, listKeyValues[index]);
+                            temp.cFAltezza = RoutineFormule.componiFormula(voce.cFBIMAltezza, listKeyValues[index]);
+                            temp.cFTilt = RoutineFormule.componiFormula(voce.cFBIMTilt, listKeyValues[index]);
+                            temp.cFOrientamento = RoutineFormule.componiFormula(voce.cFBIMOrientamento, listKeyValues[index]);
 
                             temp.cDimensione = RoutineFormule.valutaFormula(temp.cFDimensione);
                             temp.cAltezza = RoutineFormule.valutaFormula(temp.cFAltezza);
@@ -823,18 +822,18 @@ namespace JalvoTra
                             temp.cOrientamento = temp.cFOrientamento;
                             tuttook = checkFormule();
 
-                            temp.cFBIMDimensione = ll.cFBIMDimensione;
-                            temp.cFBIMAltezza = ll.cFBIMAltezza;
-                            temp.cFBIMTilt = ll.cFBIMTilt;
-                            temp.cFBIMOrientamento = ll.cFBIMOrientamento;
+                            temp.cFBIMDimensione = voce.cFBIMDimensione;
+                            temp.cFBIMAltezza = voce.cFBIMAltezza;
+                            temp.cFBIMTilt = voce.cFBIMTilt;
+                            temp.cFBIMOrientamento = voce.cFBIMOrientamento;
                             temp.cPiano = Routine.getPianoFromCaratteristiche(_listCaratteristicheIFC[index]);
 
                             // Same GlobalId extraction as in the price-list branch: 22 characters
                             // after "(GlobalId: ".
-                            string qq = ((TreeIFCitemView)ifctem.ifcTreeView).Node.Text;
-                            int stringastart = qq.IndexOf("(GlobalId: ");
-                            qq = qq.Substring(stringastart + 11, 22);
-                            temp.cOggetto = qq;
+                            string cGlobalId = ((TreeIFCitemView)ifctem.ifcTreeView).Node.Text;
+                            int posizione = cGlobalId.IndexOf("(GlobalId: ");
+                            cGlobalId = cGlobalId.Substring(posizione + 11, 22);
+                            temp.cOggetto = cGlobalId;
                             temp.cTipoElemento = ifctem.ifcType;
 
                             listaTempELX.Add(temp);
@@ -972,16 +971,11 @@ namespace JalvoTra
                     // FirstOrDefault returns the default pair, with null key and value, when the
                     // key is absent, so comparing it with a new default pair tells whether a real
                     // entry was found; a missing key adds nothing.
-                    var prova1 = categoryTemp.values.FirstOrDefault(x => x.Key == key);
+                    var coppia = categoryTemp.values.FirstOrDefault(x => x.Key == key);
 
-                    var prova = new KeyValuePair<string, string>();
-
-                    if (!prova1.Equals(prova))
+                    if (!coppia.Equals(new KeyValuePair<string, string>()))
                     {
-                        prova = categoryTemp.values.First(x => x.Key == key);
-                        string mm = prova.Value;
-
-                        listKeyValues[index].Add(new KeyValuePair<string, object>("$" + category + "." + key + "$", mm));
+                        listKeyValues[index].Add(new KeyValuePair<string, object>("$" + category + "." + key + "$", coppia.Value));
                     }
 
                 }

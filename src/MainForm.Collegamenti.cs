@@ -323,12 +323,12 @@ namespace JalvoTra
                         PropListCara.Add(_viewer.getCaratteristicheByIFC(ifcItemSelezionati.instance.ToString()));
                     }
 
-                    CollegaComputoForm IFCitem = new CollegaComputoForm(ifcS, null, ifcItemSelezionatiList, PropList, PropListCara);
+                    CollegaComputoForm collegaComputoForm = new CollegaComputoForm(ifcS, null, ifcItemSelezionatiList, PropList, PropListCara);
 
 
-                    if (IFCitem.ShowDialog() == DialogResult.OK)
+                    if (collegaComputoForm.ShowDialog() == DialogResult.OK)
                     {
-                        IFCComputoListS = IFCitem.IFCComputoList; 
+                        IFCComputoListS = collegaComputoForm.IFCComputoList; 
                     }
                     else
                     {
@@ -385,8 +385,8 @@ namespace JalvoTra
                     return;
                 }
                 IntPtr procDelegate = NativeMethods.GetProcAddress(pDll, "ShowPassaDato");
-                ShowPassaDato azCapptez = (ShowPassaDato)Marshal.GetDelegateForFunctionPointer(procDelegate, typeof(ShowPassaDato));
-                azCapptez(ref cTipoArchivio, ref cPathListino, ref cTipoElemento, ref cIDUnicoElemento, ref cValore, ref cTipoValore, ref cUM, ref cDescrizione);
+                ShowPassaDato fPassaDato = (ShowPassaDato)Marshal.GetDelegateForFunctionPointer(procDelegate, typeof(ShowPassaDato));
+                fPassaDato(ref cTipoArchivio, ref cPathListino, ref cTipoElemento, ref cIDUnicoElemento, ref cValore, ref cTipoValore, ref cUM, ref cDescrizione);
 
                 string cOggetto = ifcItemSelezionatiList[0].globalId;
                 
@@ -417,10 +417,10 @@ namespace JalvoTra
                         PropListCara.Add(_viewer.getCaratteristicheByIFC(ifcItemSelezionati.instance.ToString()));
                     }
 
-                    CollegaComputoForm IFCitem = new CollegaComputoForm(null, IFCcertiS, ifcItemSelezionatiList, PropList, PropListCara);
-                    if (IFCitem.ShowDialog() == DialogResult.OK)
+                    CollegaComputoForm collegaComputoForm = new CollegaComputoForm(null, IFCcertiS, ifcItemSelezionatiList, PropList, PropListCara);
+                    if (collegaComputoForm.ShowDialog() == DialogResult.OK)
                     {
-                        IFCcertiListS = IFCitem.IFCCertificazioneList; 
+                        IFCcertiListS = collegaComputoForm.IFCCertificazioneList; 
                     }
                     else
                     {
@@ -482,41 +482,41 @@ namespace JalvoTra
         {
             if (e.Column.FieldName == "visibleImage")
             {
-                Image imageTurA;
+                Image immagine;
                 bool enableVisible = bool.Parse(_gridViewProject.GetListSourceRowCellValue(e.ListSourceRowIndex, _gridViewProject.Columns["visible"]).ToString());
 
                 if (enableVisible)
-                    imageTurA = imageCollectionProject.Images[1];
+                    immagine = imageCollectionProject.Images[1];
                 else
-                    imageTurA = imageCollectionProject.Images[0];
+                    immagine = imageCollectionProject.Images[0];
 
-                e.Value = imageTurA;
+                e.Value = immagine;
             }
 
             if (e.Column.FieldName == "ef5Image")
             {
-                Image imageTurA;
+                Image immagine;
                 bool enableVisible = bool.Parse(_gridViewProject.GetListSourceRowCellValue(e.ListSourceRowIndex, _gridViewProject.Columns["ef5"]).ToString());
 
                 if (enableVisible)
-                    imageTurA = imageCollectionProject.Images[9];
+                    immagine = imageCollectionProject.Images[9];
                 else
-                    imageTurA = imageCollectionProject.Images[11];
+                    immagine = imageCollectionProject.Images[11];
 
-                e.Value = imageTurA;
+                e.Value = immagine;
             }
 
             if (e.Column.FieldName == "elxImage")
             {
-                Image imageTurA;
+                Image immagine;
                 bool enableVisible = bool.Parse(_gridViewProject.GetListSourceRowCellValue(e.ListSourceRowIndex, _gridViewProject.Columns["elx"]).ToString());
 
                 if (enableVisible)
-                    imageTurA = imageCollectionProject.Images[10];
+                    immagine = imageCollectionProject.Images[10];
                 else
-                    imageTurA = imageCollectionProject.Images[11];
+                    immagine = imageCollectionProject.Images[11];
 
-                e.Value = imageTurA;
+                e.Value = immagine;
             }
         }
 

@@ -541,12 +541,12 @@ namespace JalvoTra
             //occorre guardare se il record è già esistente, altrimenti lo aggiungiamo
             foreach (var item in _viewer._selectedIfcItemList)
             {
-                string cToolTip = (item.ifcTreeView as TreeIFCitemView).Node.Text;
-                int position = cToolTip.IndexOf("(GlobalId: ");
-                cToolTip = cToolTip.Substring(position + 11, 22);
+                string cGlobalId = (item.ifcTreeView as TreeIFCitemView).Node.Text;
+                int position = cGlobalId.IndexOf("(GlobalId: ");
+                cGlobalId = cGlobalId.Substring(position + 11, 22);
 
                 //esiste elemento?
-                int index = (int)gridViewELX.LocateByValue("OGGETTO", cToolTip);
+                int index = (int)gridViewELX.LocateByValue("OGGETTO", cGlobalId);
 
                 if (index > -1) //esiste 
                     gridViewELX.SetRowCellValue(index, "ORIENTAMENTO", tsMenuItem.Text);
@@ -557,7 +557,7 @@ namespace JalvoTra
                     gridViewELX.SetFocusedRowCellValue("TIPOARCHIVIO", "0");
                     gridViewELX.SetFocusedRowCellValue("FULLFILENAME", "system");
                     gridViewELX.SetFocusedRowCellValue("TIPOELEMENTO", item.ifcType);
-                    gridViewELX.SetFocusedRowCellValue("OGGETTO", cToolTip);
+                    gridViewELX.SetFocusedRowCellValue("OGGETTO", cGlobalId);
                     gridViewELX.SetFocusedRowCellValue("ORIENTAMENTO", tsMenuItem.Text);
                     gridViewELX.SetFocusedRowCellValue("FORIENTAMENTO", tsMenuItem.Text);
                     gridViewELX.SetFocusedRowCellValue("FBIMORIENTAMENTO", tsMenuItem.Text);

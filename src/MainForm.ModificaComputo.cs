@@ -114,7 +114,7 @@ namespace JalvoTra {
 
 
 
-                        List<KeyValuePair<String, Object>> losaList = new List<KeyValuePair<String, Object>>();
+                        List<KeyValuePair<String, Object>> valoriFormuleIFC = new List<KeyValuePair<String, Object>>();
                         List<IFCProperty> properties = new List<IFCProperty>();
                         properties = _viewer.listProperties.FindAll(x => x.instance == int.Parse(instance));
 
@@ -126,7 +126,7 @@ namespace JalvoTra {
                             foreach (KeyValuePair<String, String> keyValuePair in property.values)
                             {
 
-                                losaList.Add(new KeyValuePair<String, object>("$" + ifcClass + "." + keyValuePair.Key + "$", keyValuePair.Value));
+                                valoriFormuleIFC.Add(new KeyValuePair<String, object>("$" + ifcClass + "." + keyValuePair.Key + "$", keyValuePair.Value));
 
                             }
                         }
@@ -169,10 +169,10 @@ namespace JalvoTra {
                                 gridViewEF5.SetFocusedRowCellValue("ESPLODIANALISI", computo.cEsplodiAnalisi);
                                 gridViewEF5.SetFocusedRowCellValue("TIPOELEMENTO", computo.cTipoElemento);
 
-                                gridViewEF5.SetFocusedRowCellValue("FPARTIUGUALI", RoutineFormule.componiFormula(computo.cFBIMPartiUguali, losaList));
-                                gridViewEF5.SetFocusedRowCellValue("FLUNGHEZZA", RoutineFormule.componiFormula(computo.cFBIMLunghezza, losaList));
-                                gridViewEF5.SetFocusedRowCellValue("FLARGHEZZA", RoutineFormule.componiFormula(computo.cFBIMLarghezza, losaList));
-                                gridViewEF5.SetFocusedRowCellValue("FALTEZZA", RoutineFormule.componiFormula(computo.cFBIMAltezza, losaList));
+                                gridViewEF5.SetFocusedRowCellValue("FPARTIUGUALI", RoutineFormule.componiFormula(computo.cFBIMPartiUguali, valoriFormuleIFC));
+                                gridViewEF5.SetFocusedRowCellValue("FLUNGHEZZA", RoutineFormule.componiFormula(computo.cFBIMLunghezza, valoriFormuleIFC));
+                                gridViewEF5.SetFocusedRowCellValue("FLARGHEZZA", RoutineFormule.componiFormula(computo.cFBIMLarghezza, valoriFormuleIFC));
+                                gridViewEF5.SetFocusedRowCellValue("FALTEZZA", RoutineFormule.componiFormula(computo.cFBIMAltezza, valoriFormuleIFC));
 
                                 gridViewEF5.SetFocusedRowCellValue("PARTIUGUALI", RoutineFormule.valutaFormula(gridViewEF5.GetFocusedRowCellValue("FPARTIUGUALI").ToString()));
                                 gridViewEF5.SetFocusedRowCellValue("LUNGHEZZA", RoutineFormule.valutaFormula(gridViewEF5.GetFocusedRowCellValue("FLUNGHEZZA").ToString()));
@@ -183,7 +183,7 @@ namespace JalvoTra {
                                 gridViewEF5.SetFocusedRowCellValue("FBIMLARGHEZZA", computo.cFBIMLarghezza);
                                 gridViewEF5.SetFocusedRowCellValue("FBIMALTEZZA", computo.cFBIMAltezza);
 
-                                gridViewEF5.SetFocusedRowCellValue("FDESCRIZIONEMISURAZIONE", RoutineFormule.componiFormula(computo.cFBIMDescrizioneMisurazione, losaList));
+                                gridViewEF5.SetFocusedRowCellValue("FDESCRIZIONEMISURAZIONE", RoutineFormule.componiFormula(computo.cFBIMDescrizioneMisurazione, valoriFormuleIFC));
                                 gridViewEF5.SetFocusedRowCellValue("DESCRIZIONEMISURAZIONE", gridViewEF5.GetFocusedRowCellValue("FDESCRIZIONEMISURAZIONE").ToString());
                                 gridViewEF5.SetFocusedRowCellValue("FBIMDESCRIZIONEMISURAZIONE", computo.cFBIMDescrizioneMisurazione);
 
