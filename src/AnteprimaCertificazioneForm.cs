@@ -140,8 +140,7 @@ namespace JalvoTra
         private void RimuoviRecordVuoti(GridView myGrid)
         {
             string activeFilterString = myGrid.ActiveFilterString;
-            string text = "";
-            myGrid.ActiveFilterString = "[OGGETTO] = '" + text + "'";
+            myGrid.ActiveFilterString = "[OGGETTO] = ''";
             int rowCount = myGrid.DataRowCount;
             myGrid.MoveFirst();
             for (int i = 0; i < rowCount; ++i)

@@ -33,8 +33,7 @@ namespace JalvoTra
         {
             InitializeComponent();
 
-            var cJalvoTraSystemPath = Microsoft.Win32.Registry.GetValue(Settaggi.cIFCkeyName, "SystemPath", "");
-            Settaggi.cJalvoTraSystemPath = (string)cJalvoTraSystemPath;
+            Settaggi.cJalvoTraSystemPath = (string)Microsoft.Win32.Registry.GetValue(Settaggi.cIFCkeyName, "SystemPath", "");
 
             xmlDataSet.ReadXml(Settaggi.cJalvoTraSystemPath + "\\" + Settaggi.cModelFileName);
             gridControlEF5.DataSource = xmlDataSet.Tables["computo"];
@@ -66,8 +65,7 @@ namespace JalvoTra
         /// </summary>
         private void RimuoviRecordVuoti(GridView myGrid){
             var myFilter=myGrid.ActiveFilterString;
-            var valoreDaControllare="";
-            myGrid.ActiveFilterString="[OGGETTO] = '"+valoreDaControllare+"'";
+            myGrid.ActiveFilterString="[OGGETTO] = ''";
             int rc=myGrid.DataRowCount;
             myGrid.MoveFirst();
             for (int j = 0; j < rc; j++){
@@ -173,9 +171,9 @@ namespace JalvoTra
             GridView view = sender as GridView;
             // These lookups run for every cell, but only CODICETARIFFA group rows use them,
             // building "code - description - € price/unit".
-            var provDescEs=Convert.ToString(((GridView)sender).GetListSourceRowCellValue(e.ListSourceRowIndex, "DESCRIZIONEESTESA"));
-            var provPrezzo=Convert.ToString(((GridView)sender).GetListSourceRowCellValue(e.ListSourceRowIndex, "PREZZO"));
-            var provUm=Convert.ToString(((GridView)sender).GetListSourceRowCellValue(e.ListSourceRowIndex, "UNITA"));
+            var provDescEs=Convert.ToString(view.GetListSourceRowCellValue(e.ListSourceRowIndex, "DESCRIZIONEESTESA"));
+            var provPrezzo=Convert.ToString(view.GetListSourceRowCellValue(e.ListSourceRowIndex, "PREZZO"));
+            var provUm=Convert.ToString(view.GetListSourceRowCellValue(e.ListSourceRowIndex, "UNITA"));
             if (e.IsForGroupRow && e.Column.FieldName== "CODICETARIFFA"){
                 e.DisplayText = string.Format("{0} - {1} - € {2}/{3}", e.Value, provDescEs, provPrezzo, provUm);
             }
@@ -202,9 +200,9 @@ namespace JalvoTra
             if (e.SummaryProcess==CustomSummaryProcess.Calculate && tagColumn==1){
                 // prezzoVoce is overwritten on every row, so the group uses the last row's PREZZO.
                 // prezzoTotale adds up the rows' TOTALE values.
-                double.TryParse(Convert.ToString(((GridView)sender).GetRowCellValue(e.RowHandle, "PREZZO")).Replace(",","."), NumberStyles.Float, CultureInfo.InvariantCulture, out prezzoVoce);
+                double.TryParse(Convert.ToString(view.GetRowCellValue(e.RowHandle, "PREZZO")).Replace(",","."), NumberStyles.Float, CultureInfo.InvariantCulture, out prezzoVoce);
                 double prezzoTotaleTemp;
-                double.TryParse(Convert.ToString(((GridView)sender).GetRowCellValue(e.RowHandle, "gridColumnTOTALE")).Replace(",","."), NumberStyles.Float, CultureInfo.InvariantCulture, out prezzoTotaleTemp);
+                double.TryParse(Convert.ToString(view.GetRowCellValue(e.RowHandle, "gridColumnTOTALE")).Replace(",","."), NumberStyles.Float, CultureInfo.InvariantCulture, out prezzoTotaleTemp);
                 prezzoTotale+=prezzoTotaleTemp;
             }
 

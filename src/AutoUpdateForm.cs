@@ -44,8 +44,8 @@ namespace JalvoTra
                 string s = readStream.ReadToEnd();
                 readStream.Close();
                 string[] res = Regex.Split(s, "<br>");
-                cUrl = res[2].ToString();
-                string nuovaVersione = res[1].ToString().Substring(9, res[1].ToString().Length - 9).Trim();
+                cUrl = res[2];
+                string nuovaVersione = res[1].Substring(9, res[1].Length - 9).Trim();
 
                 if (String.Compare(nuovaVersione, Settaggi.cVersioneAttuale)> 0)
                 {

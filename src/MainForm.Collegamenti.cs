@@ -111,7 +111,7 @@ namespace JalvoTra
                             fCancella();
                             NativeMethods.FreeLibrary(pDll);
                             if (isToBeDeleted())
-                                DeleteTemp((string)Registry.CurrentUser.OpenSubKey(Settaggi.cEuclidesubkey).GetValue(Settaggi.cLastIFCTempPath, "").ToString());
+                                DeleteTemp(Registry.CurrentUser.OpenSubKey(Settaggi.cEuclidesubkey).GetValue(Settaggi.cLastIFCTempPath, "").ToString());
                         }
 
                         if (!pDllCOMPUTO.Equals(IntPtr.Zero))
@@ -122,7 +122,7 @@ namespace JalvoTra
                             fCancella();
                             NativeMethods.FreeLibrary(pDllCOMPUTO);
                             if (isToBeDeleted())
-                                DeleteTemp((string)Registry.CurrentUser.OpenSubKey(Settaggi.cEuclidesubkey).GetValue(Settaggi.cLastIFCTempPath, "").ToString());
+                                DeleteTemp(Registry.CurrentUser.OpenSubKey(Settaggi.cEuclidesubkey).GetValue(Settaggi.cLastIFCTempPath, "").ToString());
                         }
                     }
                     else if (result == System.Windows.Forms.DialogResult.Cancel)
@@ -149,7 +149,7 @@ namespace JalvoTra
                         }
                         NativeMethods.FreeLibrary(pDllCOMPUTO);
                         if (isToBeDeleted())
-                            DeleteTemp((string)Registry.CurrentUser.OpenSubKey(Settaggi.cEuclidesubkey).GetValue(Settaggi.cLastIFCTempPath, "").ToString());
+                            DeleteTemp(Registry.CurrentUser.OpenSubKey(Settaggi.cEuclidesubkey).GetValue(Settaggi.cLastIFCTempPath, "").ToString());
                     }
                 }
                 else
@@ -172,7 +172,7 @@ namespace JalvoTra
                         NativeMethods.FreeLibrary(pDllCOMPUTO);
                     }
                     if (isToBeDeleted())
-                        DeleteTemp((string)Registry.CurrentUser.OpenSubKey(Settaggi.cEuclidesubkey).GetValue(Settaggi.cLastIFCTempPath, "").ToString());
+                        DeleteTemp(Registry.CurrentUser.OpenSubKey(Settaggi.cEuclidesubkey).GetValue(Settaggi.cLastIFCTempPath, "").ToString());
                 }
             }
         }

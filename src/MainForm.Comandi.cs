@@ -36,8 +36,6 @@ namespace JalvoTra
         //aggiunge record in certificazione per oggetti non selezionati
         private void AggiungiRecordCertificazioneNonSelezionati(List<IFCCertificazione> ifccertificazioneList, string cIDUnicoElemento)
         {
-            List<IFCProperty> ifcPropList = new List<IFCProperty>();
-
             //verifica che esista in xml il codice voce (ogni elemento può avere più di una voce)
             string[] cRighecIDUnicoElemento = cIDUnicoElemento.Split('·');
             List<IFCCertificazione> ifccertificazioneXMLList = new List<IFCCertificazione>();
@@ -66,7 +64,7 @@ namespace JalvoTra
 
             foreach (string instance in instances)
             {
-                ifcPropList = _viewer.listProperties.FindAll(x => x.instance == int.Parse(instance));
+                List<IFCProperty> ifcPropList = _viewer.listProperties.FindAll(x => x.instance == int.Parse(instance));
 
                 foreach (IFCCertificazione ifccertificazioneSeleXML in ifccertificazioneXMLList)
                 {
@@ -128,8 +126,6 @@ namespace JalvoTra
                             ifccertificazione.cTilt = RoutineFormule.valutaFormula(ifccertificazione.cFTilt);
                             ifccertificazione.cOrientamento = ifccertificazione.cFOrientamento;
 
-                            ifccertificazione.cTipoElemento = ifccertificazione.cTipoElemento;
-
                             //Inseriamo nella griglia il nuovo record
                             AggiungiRecordCERTIFICAZIONE(gridViewELX, ifccertificazione, false);
                         }
@@ -162,8 +158,7 @@ namespace JalvoTra
                 if (collegaQuantitaComputoForm.ShowDialog() == DialogResult.OK)
                 {
                     //Aggiorniamo il nostro datagrid EF5 - GenerazioneEF5
-                    List<IFCComputo> ifcComputoList = new List<IFCComputo>();
-                    ifcComputoList = collegaQuantitaComputoForm.IFCComputoList;
+                    List<IFCComputo> ifcComputoList = collegaQuantitaComputoForm.IFCComputoList;
 
                     //AGGIUNGIAMO Records COMPUTO
                     AggiungiRecordComputoSelezionati(ifcComputoList);
@@ -180,8 +175,7 @@ namespace JalvoTra
         {
             string filtroCorrente = myGrid.ActiveFilterString;
 
-            string cValoreVuoto = "";
-            myGrid.ActiveFilterString = "[OGGETTO] = '" + cValoreVuoto + "'";
+            myGrid.ActiveFilterString = "[OGGETTO] = ''";
 
             int rows = myGrid.DataRowCount;
             myGrid.MoveFirst();
@@ -379,9 +373,9 @@ namespace JalvoTra
         {
             foreach (var itRow in _gridViewProject.GetSelectedRows())
             {
-                visualizzaTuttiToolStripMenuItem.Visible = _gridViewProject.IsGroupRow(itRow) ? true : false;
-                nascondiTuttiToolStripMenuItem.Visible = _gridViewProject.IsGroupRow(itRow) ? true : false;
-                visualizzaToolStripMenuItem.Visible = !_gridViewProject.IsGroupRow(itRow) ? true : false;
+                visualizzaTuttiToolStripMenuItem.Visible = _gridViewProject.IsGroupRow(itRow);
+                nascondiTuttiToolStripMenuItem.Visible = _gridViewProject.IsGroupRow(itRow);
+                visualizzaToolStripMenuItem.Visible = !_gridViewProject.IsGroupRow(itRow);
             }
         }
 
@@ -546,7 +540,7 @@ namespace JalvoTra
                 cGlobalId = cGlobalId.Substring(position + 11, 22);
 
                 //esiste elemento?
-                int index = (int)gridViewELX.LocateByValue("OGGETTO", cGlobalId);
+                int index = gridViewELX.LocateByValue("OGGETTO", cGlobalId);
 
                 if (index > -1) //esiste 
                     gridViewELX.SetRowCellValue(index, "ORIENTAMENTO", tsMenuItem.Text);

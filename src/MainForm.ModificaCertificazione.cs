@@ -122,8 +122,7 @@ namespace JalvoTra
 
             if (collegaComputoForm.ShowDialog() == DialogResult.OK)
             {
-                List<IFCCertificazione> ifccertificazioneList = new List<IFCCertificazione>();
-                ifccertificazioneList = collegaComputoForm.IFCCertificazioneList;
+                List<IFCCertificazione> ifccertificazioneList = collegaComputoForm.IFCCertificazioneList;
 
                 if (lModificaMultipla)
                 {
@@ -159,8 +158,7 @@ namespace JalvoTra
                     {
                         List<KeyValuePair<String, object>> valoriFormuleIFC = new List<KeyValuePair<string, object>>();
 
-                        List<IFCProperty> ifcPropertyListParziale = new List<IFCProperty>();
-                        ifcPropertyListParziale = _viewer.listProperties.FindAll(
+                        List<IFCProperty> ifcPropertyListParziale = _viewer.listProperties.FindAll(
                                 delegate (IFCProperty x)
                                 {
                                     return x.instance == int.Parse(instanceIFC);
@@ -403,9 +401,6 @@ namespace JalvoTra
         private void AggiungiRecordComputoNonSelezionati(List<IFCComputo> ifccomputoList, string cCodiceVoce)
         {
 
-            List<IFCProperty> ifcPropertyList = new List<IFCProperty>();
-
-
             string[] cRighecCodiceVoce = cCodiceVoce.Split('·');
 
             List<IFCComputo> ifcComputoList2 = new List<IFCComputo>();
@@ -442,7 +437,7 @@ namespace JalvoTra
 
             foreach (string instanceIFC in istanzeIFCList)
             {
-                ifcPropertyList = _viewer.listProperties.FindAll(
+                List<IFCProperty> ifcPropertyList = _viewer.listProperties.FindAll(
                         delegate (IFCProperty x)
                         {
                             return x.instance == int.Parse(instanceIFC);

@@ -10,35 +10,35 @@ namespace JalvoTra {
             IFCComputo collegaComputo = new IFCComputo();
 
             collegaComputo.cPathListino = gridViewEF5.GetFocusedRowCellValue("FULLFILENAME").ToString();
-            collegaComputo.cCodiceVoce = gridViewEF5.GetFocusedRowCellValue("CODICETARIFFA").ToString(); ;
-            collegaComputo.cDescrizione = gridViewEF5.GetFocusedRowCellValue("DESCRIZIONEESTESA").ToString(); ;
-            collegaComputo.cPrezzo = gridViewEF5.GetFocusedRowCellValue("PREZZO").ToString(); ;
-            collegaComputo.cUnita = gridViewEF5.GetFocusedRowCellValue("UNITA").ToString(); ;
-            collegaComputo.cDescrizioneBreve = gridViewEF5.GetFocusedRowCellValue("DESCRIZIONEBREVE").ToString(); ;
-            collegaComputo.cFasciaPrezzo = gridViewEF5.GetFocusedRowCellValue("FASCIAPREZZO").ToString(); ;
-            collegaComputo.cPercInc = gridViewEF5.GetFocusedRowCellValue("PERCINC").ToString(); ;
-            collegaComputo.cPercSic = gridViewEF5.GetFocusedRowCellValue("PERCSIC").ToString(); ;
-            collegaComputo.cTipoRisorsa = gridViewEF5.GetFocusedRowCellValue("TIPORISORSA").ToString(); ;
-            collegaComputo.cOnereSic = gridViewEF5.GetFocusedRowCellValue("ONERESIC").ToString(); ;
-            collegaComputo.cCatDPR34 = gridViewEF5.GetFocusedRowCellValue("CATDPR34").ToString(); ;
-            collegaComputo.cVoceFerro = gridViewEF5.GetFocusedRowCellValue("VOCEFERRO").ToString(); ;
-            collegaComputo.cNonSoggettoARibasso = gridViewEF5.GetFocusedRowCellValue("NONSOGGETTOARIBASSO").ToString(); ;
+            collegaComputo.cCodiceVoce = gridViewEF5.GetFocusedRowCellValue("CODICETARIFFA").ToString();
+            collegaComputo.cDescrizione = gridViewEF5.GetFocusedRowCellValue("DESCRIZIONEESTESA").ToString();
+            collegaComputo.cPrezzo = gridViewEF5.GetFocusedRowCellValue("PREZZO").ToString();
+            collegaComputo.cUnita = gridViewEF5.GetFocusedRowCellValue("UNITA").ToString();
+            collegaComputo.cDescrizioneBreve = gridViewEF5.GetFocusedRowCellValue("DESCRIZIONEBREVE").ToString();
+            collegaComputo.cFasciaPrezzo = gridViewEF5.GetFocusedRowCellValue("FASCIAPREZZO").ToString();
+            collegaComputo.cPercInc = gridViewEF5.GetFocusedRowCellValue("PERCINC").ToString();
+            collegaComputo.cPercSic = gridViewEF5.GetFocusedRowCellValue("PERCSIC").ToString();
+            collegaComputo.cTipoRisorsa = gridViewEF5.GetFocusedRowCellValue("TIPORISORSA").ToString();
+            collegaComputo.cOnereSic = gridViewEF5.GetFocusedRowCellValue("ONERESIC").ToString();
+            collegaComputo.cCatDPR34 = gridViewEF5.GetFocusedRowCellValue("CATDPR34").ToString();
+            collegaComputo.cVoceFerro = gridViewEF5.GetFocusedRowCellValue("VOCEFERRO").ToString();
+            collegaComputo.cNonSoggettoARibasso = gridViewEF5.GetFocusedRowCellValue("NONSOGGETTOARIBASSO").ToString();
             collegaComputo.cEsplodiAnalisi = gridViewEF5.GetFocusedRowCellValue("ESPLODIANALISI").ToString();
-            collegaComputo.cDescrizioneMisurazione = gridViewEF5.GetFocusedRowCellValue("DESCRIZIONEMISURAZIONE").ToString(); ;
+            collegaComputo.cDescrizioneMisurazione = gridViewEF5.GetFocusedRowCellValue("DESCRIZIONEMISURAZIONE").ToString();
 
-            collegaComputo.cTipoElemento = gridViewEF5.GetFocusedRowCellValue("TIPOELEMENTO").ToString(); ;
-            collegaComputo.cOggetto = gridViewEF5.GetFocusedRowCellValue("OGGETTO").ToString(); ;
-            collegaComputo.cPartiUguali = gridViewEF5.GetFocusedRowCellValue("PARTIUGUALI").ToString(); ;
-            collegaComputo.cLunghezza = gridViewEF5.GetFocusedRowCellValue("LUNGHEZZA").ToString(); ;
-            collegaComputo.cLarghezza = gridViewEF5.GetFocusedRowCellValue("LARGHEZZA").ToString(); ;
-            collegaComputo.cAltezza = gridViewEF5.GetFocusedRowCellValue("ALTEZZA").ToString(); ;
-            collegaComputo.cFPartiUguali = gridViewEF5.GetFocusedRowCellValue("FPARTIUGUALI").ToString(); ;
-            collegaComputo.cFLunghezza = gridViewEF5.GetFocusedRowCellValue("FLUNGHEZZA").ToString(); ;
-            collegaComputo.cFLarghezza = gridViewEF5.GetFocusedRowCellValue("FLARGHEZZA").ToString(); ;
-            collegaComputo.cFAltezza = gridViewEF5.GetFocusedRowCellValue("FALTEZZA").ToString(); ;
-            collegaComputo.cFBIMPartiUguali = gridViewEF5.GetFocusedRowCellValue("FBIMPARTIUGUALI").ToString(); ;
-            collegaComputo.cFBIMLunghezza = gridViewEF5.GetFocusedRowCellValue("FBIMLUNGHEZZA").ToString(); ;
-            collegaComputo.cFBIMLarghezza = gridViewEF5.GetFocusedRowCellValue("FBIMLARGHEZZA").ToString(); ;
+            collegaComputo.cTipoElemento = gridViewEF5.GetFocusedRowCellValue("TIPOELEMENTO").ToString();
+            collegaComputo.cOggetto = gridViewEF5.GetFocusedRowCellValue("OGGETTO").ToString();
+            collegaComputo.cPartiUguali = gridViewEF5.GetFocusedRowCellValue("PARTIUGUALI").ToString();
+            collegaComputo.cLunghezza = gridViewEF5.GetFocusedRowCellValue("LUNGHEZZA").ToString();
+            collegaComputo.cLarghezza = gridViewEF5.GetFocusedRowCellValue("LARGHEZZA").ToString();
+            collegaComputo.cAltezza = gridViewEF5.GetFocusedRowCellValue("ALTEZZA").ToString();
+            collegaComputo.cFPartiUguali = gridViewEF5.GetFocusedRowCellValue("FPARTIUGUALI").ToString();
+            collegaComputo.cFLunghezza = gridViewEF5.GetFocusedRowCellValue("FLUNGHEZZA").ToString();
+            collegaComputo.cFLarghezza = gridViewEF5.GetFocusedRowCellValue("FLARGHEZZA").ToString();
+            collegaComputo.cFAltezza = gridViewEF5.GetFocusedRowCellValue("FALTEZZA").ToString();
+            collegaComputo.cFBIMPartiUguali = gridViewEF5.GetFocusedRowCellValue("FBIMPARTIUGUALI").ToString();
+            collegaComputo.cFBIMLunghezza = gridViewEF5.GetFocusedRowCellValue("FBIMLUNGHEZZA").ToString();
+            collegaComputo.cFBIMLarghezza = gridViewEF5.GetFocusedRowCellValue("FBIMLARGHEZZA").ToString();
             collegaComputo.cFBIMAltezza = gridViewEF5.GetFocusedRowCellValue("FBIMALTEZZA").ToString();
             collegaComputo.cSelezionato = gridViewEF5.GetFocusedRowCellValue("SELEZIONATO").ToString();
             collegaComputo.cFDescrizioneMisurazione = gridViewEF5.GetFocusedRowCellValue("FDESCRIZIONEMISURAZIONE").ToString();
@@ -69,8 +69,7 @@ namespace JalvoTra {
 
             if (modificaCollegamento.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                List<IFCComputo> IFCComputoList_ = new List<IFCComputo>();
-                IFCComputoList_ = modificaCollegamento.IFCComputoList;
+                List<IFCComputo> IFCComputoList_ = modificaCollegamento.IFCComputoList;
 
 
                 if (lModificaMultipla)
@@ -115,8 +114,7 @@ namespace JalvoTra {
 
 
                         List<KeyValuePair<String, Object>> valoriFormuleIFC = new List<KeyValuePair<String, Object>>();
-                        List<IFCProperty> properties = new List<IFCProperty>();
-                        properties = _viewer.listProperties.FindAll(x => x.instance == int.Parse(instance));
+                        List<IFCProperty> properties = _viewer.listProperties.FindAll(x => x.instance == int.Parse(instance));
 
                         foreach (IFCProperty property in properties)
                         {
