@@ -63,32 +63,32 @@ namespace JalvoTra
             {
                 //[Current Selection] IfcWindow (TipoElemento)(GlobalId: 0hINOyIWX4Zeg1kuWBtnjd)(Id Unico Elemento: 4192294)
                
-                string lTIPOARCHIVIO = "1"; 
-                string lFNAME = "";
-                string lTIPOELEMENTO = "";
-                string lID = "";
-                string lVALORE = "";
-                string lTIPOVALORE = "";
-                string lUM = "";
-                string lDescrizione = "";
+                string cTipoArchivio = "1"; 
+                string cFullFileName = "";
+                string cTipoElemento = "";
+                string cIDUnicoElemento = "";
+                string cValore = "";
+                string cTipoValore = "";
+                string cUM = "";
+                string cDescrizione = "";
 
                 ShowPassaDato showPassaDatoBIM = (ShowPassaDato)Marshal.GetDelegateForFunctionPointer(NativeMethods.GetProcAddress(pDll, "ShowPassaDato"), typeof(ShowPassaDato));
-                showPassaDatoBIM(ref lTIPOARCHIVIO, ref lFNAME, ref lTIPOELEMENTO, ref lID, ref lVALORE, ref lTIPOVALORE, ref lUM, ref lDescrizione);
-                string lGlobalIdCO = _treeView.SelectedNode.Text;
+                showPassaDatoBIM(ref cTipoArchivio, ref cFullFileName, ref cTipoElemento, ref cIDUnicoElemento, ref cValore, ref cTipoValore, ref cUM, ref cDescrizione);
+                string cGlobalId = _treeView.SelectedNode.Text;
 
-                int idx = lGlobalIdCO.IndexOf("(GlobalId: ");
-                lGlobalIdCO = lGlobalIdCO.Substring(idx + 11, 22);
-                if (lID != null)
+                int idx = cGlobalId.IndexOf("(GlobalId: ");
+                cGlobalId = cGlobalId.Substring(idx + 11, 22);
+                if (cIDUnicoElemento != null)
                 {
-                    ifcce.cTipoArchivio = lTIPOARCHIVIO;
-                    ifcce.cFullFileName = lFNAME;
-                    ifcce.cTipoElemento = lTIPOELEMENTO;
-                    ifcce.cIDUnicoElemento = lID;
-                    ifcce.cValore = lVALORE;
-                    ifcce.cTipoValore = lTIPOVALORE;
-                    ifcce.cUM = lUM;
-                    ifcce.cDescrizione = lDescrizione;
-                    ifcce.cOggetto = lGlobalIdCO;
+                    ifcce.cTipoArchivio = cTipoArchivio;
+                    ifcce.cFullFileName = cFullFileName;
+                    ifcce.cTipoElemento = cTipoElemento;
+                    ifcce.cIDUnicoElemento = cIDUnicoElemento;
+                    ifcce.cValore = cValore;
+                    ifcce.cTipoValore = cTipoValore;
+                    ifcce.cUM = cUM;
+                    ifcce.cDescrizione = cDescrizione;
+                    ifcce.cOggetto = cGlobalId;
                 }
 
                 
