@@ -474,6 +474,17 @@ namespace JalvoTra
             {
                 SplashScreenManager.CloseForm(false);
                 System.Windows.Forms.MessageBox.Show("Impossibile aprire il file IFC " + fileName, "JalvoTra");
+
+                //Nessun modello aperto, come all'avvio: niente si salva sul file chiuso
+                globalFileName = "";
+                Text = "JalvoTra";
+                backstageViewButtonItemSalva.Enabled = false;
+                backstageViewButtonItemSalvaConNome.Enabled = false;
+                barButtonItemScatta.Enabled = false;
+                ribbonPageGroupGENERALE.Enabled = false;
+                ribbonPageGroupVISTA.Enabled = false;
+                ribbonPageGroupCOMPUTO.Enabled = false;
+                ribbonPageGroupCERTIFICAZIONE.Enabled = false;
                 return;
             }
 

@@ -29,13 +29,17 @@ namespace JalvoTra.Tests
             Assert.Equal("Piano terra", Routine.getPianoFromCaratteristiche(viewer.getCaratteristicheByIFC("41")));
             Assert.True(File.Exists(Path.ChangeExtension(modello, ".ifcg")));
 
-            // a file that is not an IFC model: a message, and no links file beside it
+            // a file that is not an IFC model: a message, no links file beside it, and Salva keeps the earlier model's links
+            Ambiente.Campo<System.Data.DataSet>(form, "xmlDataSet").Tables["computo"].Rows.Add()["CODICETARIFFA"] = "A.01.001";
+            Ambiente.Chiama(form, "barButtonItemSalva_ItemClick", null, null);
             string rotto = Path.Combine(Path.GetDirectoryName(modello), "rotto.ifc");
             File.WriteAllText(rotto, "non e' un modello IFC\n");
             Ambiente.RispondiMessaggio(DialogResult.OK);
             Ambiente.Chiama(form, "ApriFileIFC", rotto, null);
             Assert.False(File.Exists(Path.ChangeExtension(rotto, ".ifcg")));
             Assert.Equal(0, Ambiente.Campo<IFCModel>(form, "_model").Model);
+            Ambiente.Chiama(form, "barButtonItemSalva_ItemClick", null, null);
+            Assert.Contains("A.01.001", File.ReadAllText(Path.ChangeExtension(modello, ".ifcg")));
             form.Close();
         }
 
